@@ -4,6 +4,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 {
     using System;
     using System.Collections.Generic;
+    using System.Web.Mvc.Html;
     
     #line 1 "..\..\Views\Shared\EditorTemplates\FieldAutoComplete.cshtml"
     using Telnoren.Extensions;

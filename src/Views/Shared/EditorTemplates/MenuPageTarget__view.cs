@@ -3,7 +3,7 @@
 namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 {
     #line 1 "E:\TelnorenCMS\Develope.CMS\Views\Shared\EditorTemplates\MenuPageTarget.cshtml"
-    using Telnoren.Web.mvc;
+    using Telnoren.Web.Mvc;
     
     #line default
     #line hidden

@@ -14,6 +14,7 @@ namespace Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.ReportAdmin
 
     using Telnoren;
     using Telnoren.Web.Mvc;
+    using Telnoren.Globalization;
     using Telnoren.Web.Mvc.Grid;
     using Telnoren.Web.Mvc.Paging;
 

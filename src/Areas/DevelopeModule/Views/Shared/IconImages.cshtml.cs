@@ -1,6 +1,7 @@
 namespace Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.Shared {
     using System;
     using System.Collections.Generic;
+    using System.Web;
     using System.Web.Mvc;
     using System.Web.WebPages;
     using System.Web.UI;

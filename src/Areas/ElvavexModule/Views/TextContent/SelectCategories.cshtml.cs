@@ -7,6 +7,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent
     using System.Web.Security;
     using System.Web.UI;
     using System.Web.WebPages;
+    using System.Web.Mvc.Html;
 
     using Telnoren.CMS.Account.Models;
     using Telnoren.CMS.Content.Models;
@@ -71,11 +72,11 @@ WriteLiteralTo(__razor_helper_writer, ">\n        <li>\n            <a");
 WriteLiteralTo(__razor_helper_writer, " class=\"form-button add\"");
 
 WriteAttributeTo(__razor_helper_writer, "onclick", new System.Web.WebPages.Instrumentation.PositionTagged<string>(" onclick=\"", 958), new System.Web.WebPages.Instrumentation.PositionTagged<string>("\"", 1072), new System.Web.WebPages.AttributeValue[] {
-new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 968), new System.Web.WebPages.Instrumentation.PositionTagged<string>("window.location=\'", 968), true), 
+new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 968), new System.Web.WebPages.Instrumentation.PositionTagged<object>("window.location=\'", 968), true), 
 new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 985), new System.Web.WebPages.Instrumentation.PositionTagged<object>(Elvavex.Helpers.ElvavexViewHelper.ContentAddUrl(Html, folder, false), 985), false), 
-new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 1019), new System.Web.WebPages.Instrumentation.PositionTagged<string>("&closePopup=false&return=", 1019), true), 
+new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 1019), new System.Web.WebPages.Instrumentation.PositionTagged<object>("&closePopup=false&return=", 1019), true), 
 new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 1044), new System.Web.WebPages.Instrumentation.PositionTagged<object>(Url.Encode(Request.RawUrl), 1044), false), 
-new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 1071), new System.Web.WebPages.Instrumentation.PositionTagged<string>("\'", 1071), true)
+new System.Web.WebPages.AttributeValue(new System.Web.WebPages.Instrumentation.PositionTagged<string>("", 1071), new System.Web.WebPages.Instrumentation.PositionTagged<object>("\'", 1071), true)
 });
 
 WriteLiteralTo(__razor_helper_writer, "> ");

@@ -1,0 +1,422 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using System.Web.Mvc;
+using Newtonsoft.Json;
+using Telnoren;
+using Telnoren.CMS.Content.Models;
+using Telnoren.CMS.Sites.Models;
+using Telnoren.Globalization;
+using Telnoren.Web.Mvc;
+
+namespace Develope.Models.Contents
+{
+    // A text content read into a typed class: each property takes the content's field of the same name.
+    public class ContentBase
+    {
+        public string UUID { get; set; }
+
+        public static T From<T>(TextContent content) where T : ContentBase, new()
+        {
+            if (content == null)
+            {
+                return null;
+            }
+            var item = new T();
+            foreach (var property in typeof(T).GetProperties().Where(p => p.CanWrite && p.PropertyType == typeof(string)))
+            {
+                property.SetValue(item, content.GetString(property.Name));
+            }
+            return item;
+        }
+    }
+
+    public class Article : ContentBase
+    {
+        public string Title { get; set; }
+        public string Image { get; set; }
+        public string Perex { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class Message : ContentBase
+    {
+        public string Subject { get; set; }
+        public string MessageText { get; set; }
+    }
+
+    public class Tree : ContentBase
+    {
+        public string Title { get; set; }
+        public string ParentUUID { get; set; }
+        public string PageName { get; set; }
+    }
+
+    // An item of a list that the ListOfDevelopeObjects editor edits; derived classes add its fields.
+    public class DevelopeContentWrapper
+    {
+        public string UUID { get; set; }
+    }
+}
+
+namespace Develope.Models.Contents.Menu
+{
+    public class MenuTargetEdit
+    {
+        public bool IsPage { get; set; }
+        [UIHint("PageUUID")]
+        public string PageUUID { get; set; }
+        public string Url { get; set; }
+        public string Target { get; set; }
+    }
+}
+
+namespace Develope.SiteModules
+{
+    public enum TreeItemType
+    {
+        Menu,
+        Tree
+    }
+
+    public class ModuleConfigGroup
+    {
+        public string GroupTitle { get; set; }
+        public bool GroupExpanded { get; set; }
+        public List<PropertyInfo> Properties { get; set; }
+
+        public IEnumerable<PropertyInfo> GetAllProperties(ModuleConfigGroup group)
+        {
+            return group.Properties;
+        }
+
+        public string GetPropertyExpression(PropertyInfo property)
+        {
+            return property.Name;
+        }
+    }
+
+    // The stored settings of a module placed on a page.
+    public class ModuleConfigBase : Develope.Cms.Config.ConfigBase
+    {
+        [HiddenInput(DisplayValue = false)]
+        public string PageUUID { get; set; }
+        [HiddenInput(DisplayValue = false)]
+        public string PagePositionId { get; set; }
+        public string ModuleKey { get; set; }
+        public string FolderName { get; set; }
+
+        public virtual string GetEditorTitle()
+        {
+            return GetType().Name.Replace("Config", "");
+        }
+
+        // The editable properties grouped by their [Category]; the first group is expanded.
+        public IEnumerable<ModuleConfigGroup> GetModelGroups()
+        {
+            var hidden = new[] { "PageUUID", "PagePositionId", "UUID" };
+            return GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanWrite && !hidden.Contains(p.Name))
+                .GroupBy(p => p.GetCustomAttributes(typeof(CategoryAttribute), true).Cast<CategoryAttribute>().Select(c => c.Category).FirstOrDefault() ?? "")
+                .Select((g, i) => new ModuleConfigGroup { GroupTitle = g.Key, GroupExpanded = i == 0, Properties = g.ToList() })
+                .ToList();
+        }
+    }
+}
+
+namespace Develope.Cms.Config
+{
+    public class ConfigBase
+    {
+        public string UUID { get; set; }
+    }
+
+    public class ConfigWrapper
+    {
+        public string UUID { get; set; }
+        public ConfigBase Config { get; set; }
+        public string DataFile { get; set; }
+        public Site Site { get; set; }
+
+        public string ConfigTypeName
+        {
+            get { return Config == null ? null : Config.GetType().FullName; }
+        }
+    }
+
+    public interface IModuleConfigBuilder
+    {
+        string ModuleName { get; }
+        bool CanAllowDetail { get; }
+        string ModuleKey { get; set; }
+        string UserTitle { get; set; }
+        string PageName { get; set; }
+        string FolderName { get; set; }
+        bool CreateViewForPage { get; set; }
+        bool CreateCustomView { get; set; }
+        bool AddTextContent { get; set; }
+        bool CreateDetail { get; set; }
+        bool CreateDetailCustomView { get; set; }
+    }
+}
+
+namespace Develope.Cms.Config.Modules
+{
+    using Develope.SiteModules;
+
+    public class ArticleConfig : ModuleConfigBase
+    {
+        public bool Lightbox { get; set; }
+        public int PreviewWidth { get; set; } = 400;
+        public int PreviewHeight { get; set; } = 300;
+
+        public string GetLightboxUrl(string image)
+        {
+            return VirtualPathUtility.ToAbsolute(string.IsNullOrEmpty(image) ? "~/" : image);
+        }
+
+        public string GetPreviewUrl(string image)
+        {
+            return Elvavex.Helpers.ElvavexViewHelper.GetCachedImageUrl(image, PreviewWidth, PreviewHeight);
+        }
+    }
+
+    public class TreeConfig : ModuleConfigBase
+    {
+        public TreeItemType ItemType { get; set; }
+    }
+}
+
+namespace Develope.Models
+{
+    using Develope.Cms.Config.Modules;
+    using Develope.Models.Contents;
+
+    public class HandleErrorModel
+    {
+        public Exception Exception { get; set; }
+    }
+
+    public class ArticleModel
+    {
+        public Article CurrentItem { get; set; }
+        public ArticleConfig Config { get; set; }
+        public string UniqueCssClass { get; set; }
+    }
+
+    public class SiteModule
+    {
+        public string Key { get; set; }
+        public string Type { get; set; }
+        public string Page { get; set; }
+        public string Title { get; set; }
+    }
+
+    public class SiteModulesModel
+    {
+        public IEnumerable<SiteModule> AllModules { get; set; }
+    }
+
+    public class CopyRepositoryModel
+    {
+        public string SourceRepository { get; set; }
+        public string Name { get; set; }
+        public bool CopyData { get; set; }
+        public bool FullBroadcasting { get; set; }
+        public bool CreateNew { get; set; }
+    }
+
+    // A navigation tree over the tree items of a folder; the current page's item and its ancestors are marked.
+    public class TreeModel
+    {
+        public TreeConfig Config { get; set; }
+        public Tree ParentTree { get; set; }
+        public List<Tree> AllItems { get; set; } = new List<Tree>();
+        public string CurrentPageName { get; set; }
+        public Func<Tree, string> UrlOf { get; set; }
+
+        public IEnumerable<Tree> GetItems()
+        {
+            return GetItems(ParentTree == null ? null : ParentTree.UUID, false);
+        }
+
+        public IEnumerable<Tree> GetItems(string parentUUID, bool children)
+        {
+            return AllItems.Where(t => string.Equals(t.ParentUUID ?? "", parentUUID ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
+        }
+
+        public bool IsCurrent(Tree item)
+        {
+            return !string.IsNullOrEmpty(item.PageName) && string.Equals(item.PageName, CurrentPageName, StringComparison.OrdinalIgnoreCase);
+        }
+
+        public bool IsSelected(Tree item)
+        {
+            var current = AllItems.FirstOrDefault(IsCurrent);
+            for (var parent = current; parent != null; parent = AllItems.FirstOrDefault(t => t.UUID == parent.ParentUUID))
+            {
+                if (parent.UUID == item.UUID)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        public string GetUrl(Tree item)
+        {
+            return UrlOf == null ? item.PageName : UrlOf(item);
+        }
+    }
+
+    public class TaskProgressModel
+    {
+        public Guid Guid { get; set; }
+        public string Title { get; set; }
+        public int Index { get; set; }
+        public int Count { get; set; }
+        public string Description { get; set; }
+        public int Progress { get; set; }
+        public string LogMessages { get; set; }
+        public int RefreshInterval { get; set; } = 1000;
+        public string AfterEndScript { get; set; }
+        public bool Finished { get; set; }
+        public string RedirectUrl { get; set; } = "";
+        public bool ContinueButton { get; set; }
+    }
+}
+
+namespace Develope.Models.ImportExport
+{
+    public class ContentImportModel
+    {
+        public bool FileChecked { get; set; }
+        public string Formatter { get; set; }
+        public List<string> Mappings { get; set; } = new List<string>();
+    }
+}
+
+namespace Develope.Reports.Models
+{
+    // The report definition as the DevelopeModule report form edits it: the same as ElvavexModule's.
+    public class ReportDefinition : Elvavex.Reports.Models.ReportDefinition
+    {
+    }
+}
+
+namespace Develope.Controllers.UserAdmin.Models
+{
+    public class StatsModel
+    {
+        public string GoogleStatsId { get; set; }
+    }
+}
+
+namespace Develope.Controllers.Debug
+{
+    public class DebugSqlModel
+    {
+        public string RepositoryName { get; set; }
+        public string Sql { get; set; }
+        public bool AsContents { get; set; }
+        public IEnumerable<TextContent> Contents { get; set; }
+        public IEnumerable<IDictionary<string, object>> RawResult { get; set; }
+    }
+}
+
+namespace Develope.Controllers
+{
+    public class DevelopeRenderHeadModel
+    {
+        public bool RenderSeo { get; set; }
+        public bool RenderStyles { get; set; }
+        public Page Page { get; set; }
+    }
+}
+
+namespace Develope.Services
+{
+    using Develope.Controllers;
+    using Telnoren.CMS.Sites.View;
+
+    public class SeoService
+    {
+        // The page's title, description and keywords for the head.
+        public IHtmlString RenderSeo(FrontHtmlHelper frontHtml, DevelopeRenderHeadModel model)
+        {
+            var page = model.Page;
+            if (page == null)
+            {
+                return MvcHtmlString.Empty;
+            }
+            var title = string.IsNullOrEmpty(page.SeoTitle) ? page.Title : page.SeoTitle;
+            return new HtmlString(string.Format("<title>{0}</title>\r\n<meta name=\"description\" content=\"{1}\" />\r\n<meta name=\"keywords\" content=\"{2}\" />\r\n",
+                HttpUtility.HtmlEncode(title), HttpUtility.HtmlAttributeEncode(page.Description ?? ""), HttpUtility.HtmlAttributeEncode(page.Keywords ?? "")));
+        }
+    }
+
+    public static class ServiceFactory
+    {
+        public static readonly SeoService SeoService = new SeoService();
+    }
+}
+
+namespace Develope.Helpers
+{
+    using Develope.Models.Contents;
+
+    public enum IconImagePredefined
+    {
+        Next,
+        Save,
+        Cancel
+    }
+
+    public static class DevelopeViewHelper
+    {
+        public static IHtmlString IconImage(HtmlHelper html, IconImagePredefined icon)
+        {
+            return html.IconImage(icon.ToString().ToLowerInvariant());
+        }
+
+        // Marks a module's block for the administrator's inline editing of its config.
+        public static IHtmlString EditConfig<TConfig>(object model)
+        {
+            var config = model.GetType().GetProperty("Config")?.GetValue(model) as Develope.SiteModules.ModuleConfigBase;
+            if (config == null || !Elvavex.Helpers.AuthHelpers.IsAdministrator())
+            {
+                return MvcHtmlString.Empty;
+            }
+            return new HtmlString(string.Format(" data-config-type=\"{0}\" data-page=\"{1}\" data-position=\"{2}\"", typeof(TConfig).Name, HttpUtility.HtmlAttributeEncode(config.PageUUID), HttpUtility.HtmlAttributeEncode(config.PagePositionId)));
+        }
+
+        // Marks a content's block for the administrator's inline editing.
+        public static IHtmlString Edit(this ContentBase item)
+        {
+            return Elvavex.Helpers.ElvavexViewHelper.Edit(item);
+        }
+
+        public static IHtmlString BackTarget(HtmlHelper html)
+        {
+            return Elvavex.Helpers.ElvavexViewHelper.BackTarget(html);
+        }
+
+        public static string GetEditorLabel(HtmlHelper html, string schemaName, string propertyName)
+        {
+            return propertyName.Localize(schemaName);
+        }
+    }
+
+    public static class ReflectionHelper
+    {
+        public static T Clone<T>(T value)
+        {
+            return value == null ? value : (T)JsonConvert.DeserializeObject(JsonConvert.SerializeObject(value, Telnoren.CMS.Common.DataStore.Settings), value.GetType(), Telnoren.CMS.Common.DataStore.Settings);
+        }
+    }
+}

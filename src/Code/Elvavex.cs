@@ -1,0 +1,317 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using Develope.Models.Contents;
+using Telnoren;
+using Telnoren.CMS.Content.Models;
+using Telnoren.CMS.Sites.Models;
+using Telnoren.Web.Mvc;
+
+namespace Elvavex.Cms.Config
+{
+    public interface IConfig
+    {
+        string InlineEditTitle { get; }
+    }
+}
+
+namespace Elvavex.Cms.Config.Modules
+{
+    public class GalleryConfig : Develope.SiteModules.ModuleConfigBase, Elvavex.Cms.Config.IConfig
+    {
+        public string InlineEditTitle { get; set; }
+        public int PreviewWidth { get; set; } = 200;
+        public int PreviewHeight { get; set; } = 150;
+        public int LightboxWidth { get; set; } = 1200;
+        public int LightboxHeight { get; set; } = 900;
+        public int IndexModulo { get; set; } = 4;
+        public bool ShowText { get; set; }
+        public bool ShowTitle { get; set; } = true;
+        public bool Lightbox { get; set; } = true;
+    }
+
+    public class PageContentConfig : Develope.SiteModules.ModuleConfigBase
+    {
+        public Elvavex.SiteModules.PageContentHeaderType HeaderType { get; set; } = Elvavex.SiteModules.PageContentHeaderType.Header1;
+    }
+}
+
+namespace Elvavex.SiteModules
+{
+    public enum PageContentHeaderType
+    {
+        None,
+        Header1,
+        Header2
+    }
+}
+
+namespace Elvavex.Models
+{
+    using Elvavex.Cms.Config.Modules;
+    using Elvavex.SiteModules;
+
+    public class PageContent : ContentBase
+    {
+        public string Title { get; set; }
+        public string Text { get; set; }
+    }
+
+    public class GalleryItem : ContentBase
+    {
+        public string Title { get; set; }
+        public string Text { get; set; }
+        public string Image { get; set; }
+    }
+
+    public class GalleryModel
+    {
+        public string UniqueCssClass { get; set; }
+        public IEnumerable<GalleryItem> Items { get; set; }
+        public GalleryConfig Config { get; set; }
+    }
+
+    public class PageContentModel
+    {
+        public PageContent Content { get; set; }
+        public PageContentHeaderType HeaderType { get; set; }
+        public string PageName { get; set; }
+        public PageContentConfig Config { get; set; }
+        public string RepositoryName { get; set; }
+
+        // The text-content Create screen for the page's folder, returning to the page.
+        public string GetNewContentCreateUrl(string returnUrl)
+        {
+            var site = Site.Current;
+            return string.Format("/ElvavexModule/TextContent/Create?siteName={0}&repositoryName={1}&folderName={2}&PageName={3}&return={4}",
+                HttpUtility.UrlEncode(site == null ? "" : site.Name), HttpUtility.UrlEncode(RepositoryName), HttpUtility.UrlEncode(Config == null ? "" : Config.FolderName),
+                HttpUtility.UrlEncode(PageName), HttpUtility.UrlEncode(returnUrl));
+        }
+    }
+}
+
+namespace Elvavex.Models.Contents
+{
+    public class ElvavexContentWrapper
+    {
+        public string RepositoryName { get; set; }
+        public string SchemaName { get; set; }
+        public string FolderName { get; set; }
+        public bool IsDummy { get; set; }
+        public string UUID { get; set; }
+        public TextContent TextContent { get; set; }
+    }
+}
+
+namespace Elvavex.Models.ImportExport
+{
+    public class ContentImportModel : Develope.Models.ImportExport.ContentImportModel
+    {
+        public string FolderName { get; set; }
+        public string RepositoryName { get; set; }
+        public ContentImportUpdateType UpdateType { get; set; }
+        [UIHint("File")]
+        public HttpPostedFileBase File { get; set; }
+        public string FileExtension { get; set; } = ".csv";
+    }
+
+    public enum ContentImportUpdateType
+    {
+        Insert,
+        Update,
+        InsertOrUpdate
+    }
+}
+
+namespace Elvavex.Reports.Models
+{
+    public class ReportDefinition
+    {
+        public string Name { get; set; }
+        public string ReportType { get; set; }
+        public string DataSourceType { get; set; }
+    }
+}
+
+namespace Elvavex.SystemOverride.Versioning
+{
+    public class ElvavexVersionInfo
+    {
+        public int Version { get; set; }
+        public DateTime UtcCommitDate { get; set; }
+        public string CommitUser { get; set; }
+    }
+}
+
+namespace Elvavex.Services.Modules
+{
+    public class MenuService
+    {
+        public class PageInfo
+        {
+            public string UUID { get; set; }
+            public string Name { get; set; }
+            public string Title { get; set; }
+            public IEnumerable<PageInfo> ChildPages { get; set; }
+        }
+    }
+}
+
+namespace Elvavex.Controllers
+{
+    public enum MenuItemType
+    {
+        Url = 10,
+        Page = 20,
+        NewPage = 30
+    }
+
+    public class CreateMenuModel
+    {
+        public string ConfigKey { get; set; }
+        [Required]
+        public string Title { get; set; }
+        public int Sequence { get; set; }
+        public bool Published { get; set; } = true;
+        public string Target { get; set; }
+        public MenuItemType Type { get; set; }
+        public string Url { get; set; }
+        [UIHint("PageUUID")]
+        public string PageUUID { get; set; }
+        public string PageTitle { get; set; }
+        public string PageUrl { get; set; }
+        public string PageType { get; set; }
+    }
+
+    public class ReportsModel
+    {
+        public IEnumerable<Elvavex.Reports.Models.ReportDefinition> Reports { get; set; }
+    }
+}
+
+namespace Elvavex.ElvavexModule.Controllers.Membership
+{
+    public class CreateUserModel
+    {
+        public string MembershipName { get; set; }
+        public string SiteName { get; set; }
+        [Required]
+        public string UserName { get; set; }
+        [Required, EmailAddress]
+        public string Email { get; set; }
+        public bool UsePassword { get; set; }
+        [DataType(DataType.Password)]
+        public string Password { get; set; }
+        [DataType(DataType.Password), System.ComponentModel.DataAnnotations.Compare("Password")]
+        public string PasswordAgain { get; set; }
+        public string FirstName { get; set; }
+        public string Surname { get; set; }
+        public string Phone { get; set; }
+    }
+}
+
+namespace Elvavex.Attributes
+{
+    public static class CachedImageExtensions
+    {
+        public static IHtmlString GetCachedImage(this HtmlHelper html, string imagePath, int width, int height)
+        {
+            return new HtmlString(HttpUtility.HtmlAttributeEncode(Elvavex.Helpers.ElvavexViewHelper.GetCachedImageUrl(imagePath, width, height)));
+        }
+    }
+}
+
+namespace Elvavex.Helpers
+{
+    public enum IconImagePredefined
+    {
+        Server,
+        Nodes,
+        Table,
+        Preview
+    }
+
+    public class AuthHelper
+    {
+        readonly ViewContext viewContext;
+
+        public AuthHelper(ViewContext viewContext)
+        {
+            this.viewContext = viewContext;
+        }
+
+        public bool IsAdmin()
+        {
+            var user = viewContext.HttpContext.User;
+            return user != null && user.Identity.IsAuthenticated && Telnoren.CMS.Sites.Services.ServiceFactory.UserManager.IsAdministrator(user.Identity.Name);
+        }
+    }
+
+    public static class AuthHelpers
+    {
+        public static AuthHelper AuthHelper(ViewContext viewContext)
+        {
+            return new AuthHelper(viewContext);
+        }
+
+        public static bool IsAdministrator()
+        {
+            var user = HttpContext.Current == null ? null : HttpContext.Current.User;
+            return user != null && user.Identity.IsAuthenticated && Telnoren.CMS.Sites.Services.ServiceFactory.UserManager.IsAdministrator(user.Identity.Name);
+        }
+    }
+
+    public static class ElvavexViewHelper
+    {
+        public static IHtmlString IconImage(this HtmlHelper html, IconImagePredefined icon)
+        {
+            return html.IconImage(icon.ToString().ToLowerInvariant());
+        }
+
+        // Opens the link in the parent window when the page was opened in a frame for it.
+        public static IHtmlString BackTarget(HtmlHelper html)
+        {
+            return string.Equals(html.ViewContext.RequestContext.GetRequestValue("TargetToParent"), "true", StringComparison.OrdinalIgnoreCase)
+                ? new HtmlString(" target=\"_parent\"")
+                : MvcHtmlString.Empty;
+        }
+
+        public static IHtmlString EditConfig<TConfig>(object model)
+        {
+            return Develope.Helpers.DevelopeViewHelper.EditConfig<TConfig>(model);
+        }
+
+        public static IHtmlString EditConfig(object model)
+        {
+            return Develope.Helpers.DevelopeViewHelper.EditConfig<object>(model);
+        }
+
+        // Marks a content's block with its UUID for the administrator's inline editing.
+        public static IHtmlString Edit(object item)
+        {
+            var content = item as ContentBase;
+            if (content == null || !AuthHelpers.IsAdministrator())
+            {
+                return MvcHtmlString.Empty;
+            }
+            return new HtmlString(string.Format(" data-content-uuid=\"{0}\"", HttpUtility.HtmlAttributeEncode(content.UUID)));
+        }
+
+        public static string ContentAddUrl(HtmlHelper html, TextFolder folder, bool popup)
+        {
+            var values = html.ViewContext.RequestContext.AllRouteValues();
+            return string.Format("/ElvavexModule/TextContent/Create?siteName={0}&repositoryName={1}&folderName={2}",
+                HttpUtility.UrlEncode(Convert.ToString(values["siteName"])), HttpUtility.UrlEncode(folder.Repository.Name), HttpUtility.UrlEncode(folder.FullName))
+                + (popup ? "&Layout=" + HttpUtility.UrlEncode("~/Views/Shared/Popup.cshtml") : "");
+        }
+
+        // The URL of the image resized to fit the box, made and cached on first request.
+        public static string GetCachedImageUrl(string path, int width, int height)
+        {
+            return string.Format("/ElvavexModule/Image/Cached?path={0}&width={1}&height={2}", HttpUtility.UrlEncode(path ?? ""), width, height);
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Hosting;
+using Newtonsoft.Json;
+
+namespace Telnoren.CMS.Common
+{
+    // The data folder (the environment's DATA_PATH, else the setting "DataPath", by default ~/App_Data) and the JSON files in it.
+    public static class DataStore
+    {
+        public static string Root
+        {
+            get
+            {
+                var path = Environment.GetEnvironmentVariable("DATA_PATH") ?? ConfigurationManager.AppSettings["DataPath"];
+                if (string.IsNullOrEmpty(path))
+                {
+                    path = "~/App_Data";
+                }
+                return path.StartsWith("~") ? HostingEnvironment.MapPath(path) : path;
+            }
+        }
+
+        public static string PathOf(params string[] parts)
+        {
+            return Path.Combine(new[] { Root }.Concat(parts).ToArray());
+        }
+
+        public static T Read<T>(string path) where T : class
+        {
+            return File.Exists(path) ? JsonConvert.DeserializeObject<T>(File.ReadAllText(path), Settings) : null;
+        }
+
+        public static void Write(string path, object value)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, JsonConvert.SerializeObject(value, Formatting.Indented, Settings));
+        }
+
+        public static IEnumerable<string> Names(string folder)
+        {
+            var path = PathOf(folder);
+            return Directory.Exists(path)
+                ? Directory.GetDirectories(path).Select(Path.GetFileName).OrderBy(n => n)
+                : Enumerable.Empty<string>();
+        }
+
+        public static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
+        {
+            TypeNameHandling = TypeNameHandling.Auto,
+            NullValueHandling = NullValueHandling.Ignore
+        };
+    }
+
+    // The system config: App_Data/system.json.
+    public class SystemConfig
+    {
+        public string GoogleStatsId { get; set; }
+
+        public static SystemConfig Load()
+        {
+            return DataStore.Read<SystemConfig>(DataStore.PathOf("system.json")) ?? new SystemConfig();
+        }
+
+        public void Save()
+        {
+            DataStore.Write(DataStore.PathOf("system.json"), this);
+        }
+    }
+}

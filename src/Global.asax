@@ -1,0 +1,1 @@
+<%@ Application Inherits="Telnoren.Web.MvcApplication" Language="C#" %>
