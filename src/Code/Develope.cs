@@ -372,9 +372,7 @@ namespace Develope.Helpers
 
     public enum IconImagePredefined
     {
-        Next,
-        Save,
-        Cancel
+        Next
     }
 
     public static class DevelopeViewHelper

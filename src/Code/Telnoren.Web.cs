@@ -191,7 +191,7 @@ namespace Telnoren.Web.Mvc.Paging
         // Links to the pages of the list; none when it has one page.
         public static IHtmlString Pager(this HtmlHelper html, IPagedList list, string actionName = "", RouteValueDictionary routeValues = null)
         {
-            HttpContext.Current.Items["RenderedPager"] = true;
+            html.ViewContext.HttpContext.Items["RenderedPager"] = true;
             if (list == null || list.TotalPages <= 1)
             {
                 return MvcHtmlString.Empty;
@@ -224,20 +224,29 @@ namespace Telnoren.Web.Mvc.Grid2
             return Grid<TItem>(html, html.ViewData.Model);
         }
 
-        // A table of the items' simple properties, each row with a check box carrying its key.
+        // A table of the items' simple properties, sorted as the request's sortField and sortDir say,
+        // each row with a check box carrying the item's UUID or name.
         static IHtmlString Grid<TItem>(HtmlHelper html, IEnumerable<TItem> items)
         {
+            var requestContext = html.ViewContext.RequestContext;
             var properties = typeof(TItem).GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.GetIndexParameters().Length == 0 && IsSimple(p.PropertyType)).ToList();
             var key = properties.FirstOrDefault(p => p.Name == "UUID") ?? properties.FirstOrDefault(p => p.Name == "Name") ?? properties.FirstOrDefault();
-            var sb = new StringBuilder("<table class=\"datagrid\"><thead><tr><th class=\"checkbox\"><input type=\"checkbox\" class=\"select-all\" /></th>");
-            foreach (var property in properties)
+            var sortBy = properties.FirstOrDefault(p => string.Equals(p.Name, requestContext.GetRequestValue("sortField"), StringComparison.OrdinalIgnoreCase));
+            var rows = items ?? Enumerable.Empty<TItem>();
+            if (sortBy != null)
             {
-                sb.AppendFormat("<th class=\"{0}\">{1}</th>", property.Name.ToLower(), HttpUtility.HtmlEncode(Telnoren.Globalization.LocalizeExtension.Localize(property.Name)));
+                rows = requestContext.GetRequestValue("sortDir") == "desc" ? rows.OrderByDescending(i => sortBy.GetValue(i)) : rows.OrderBy(i => sortBy.GetValue(i));
+            }
+            var sb = new StringBuilder("<table class=\"datagrid\"><thead><tr><th class=\"checkbox\"><input type=\"checkbox\" class=\"select-all\" /></th>");
+            for (var i = 0; i < properties.Count; i++)
+            {
+                sb.AppendFormat("<th class=\"{0}\">{1}</th>", requestContext.RenderSortHeaderClass(properties[i].Name, i + 1),
+                    requestContext.RenderGridHeader(Telnoren.Globalization.LocalizeExtension.Localize(properties[i].Name), properties[i].Name, i + 1));
             }
             sb.Append("</tr></thead><tbody>");
             var any = false;
-            foreach (var item in items ?? Enumerable.Empty<TItem>())
+            foreach (var item in rows)
             {
                 any = true;
                 sb.AppendFormat("<tr><td class=\"checkbox\"><input type=\"checkbox\" name=\"select\" class=\"select\" value=\"{0}\" /></td>", HttpUtility.HtmlAttributeEncode(key == null ? "" : Format(key.GetValue(item))));

@@ -1,0 +1,18 @@
+namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
+{
+    using System.Web.Mvc.Html;
+
+    // A text box (also numbers and dates), in the row of its layout.
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/String.cshtml")]
+    public class String_view : System.Web.Mvc.WebViewPage<dynamic>
+    {
+        public override void Execute()
+        {
+            Layout = ViewBag.Layout ?? "_TR.cshtml";
+            var type = ViewData.ModelMetadata.DataTypeName == "Password" ? "password" : "text";
+            var attributes = System.Web.Mvc.HtmlHelper.AnonymousObjectToHtmlAttributes(ViewData["htmlAttributes"] ?? new { @class = "editor" });
+            attributes["type"] = type;
+            Write(type == "password" ? Html.Password("", null, attributes) : Html.TextBox("", ViewData.TemplateInfo.FormattedModelValue, attributes));
+        }
+    }
+}
