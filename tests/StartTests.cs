@@ -8,7 +8,7 @@ namespace Tests
         [Fact]
         public void ModulesEditAnswersWithItsTestBody()
         {
-            var response = Site.Get("/ElvavexModule/Modules/Edit");
+            var response = SiteClient.Get("/ElvavexModule/Modules/Edit");
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("Test", response.Content.ReadAsStringAsync().Result.Trim());
         }

@@ -23,6 +23,7 @@ namespace Telnoren.CMS.Sites.Models
         public List<string> Styles { get; set; } = new List<string>();
         public Dictionary<string, string> Labels { get; set; } = new Dictionary<string, string>();
         public List<Page> Pages { get; set; } = new List<Page>();
+        public List<MenuItem> Menu { get; set; } = new List<MenuItem>();
 
         public string FullName
         {
@@ -98,6 +99,16 @@ namespace Telnoren.CMS.Sites.Models
         public string Description { get; set; }
         public string Keywords { get; set; }
         public List<PagePosition> Positions { get; set; } = new List<PagePosition>();
+    }
+
+    public class MenuItem
+    {
+        public string Title { get; set; }
+        public int Sequence { get; set; }
+        public bool Published { get; set; }
+        public string Target { get; set; }
+        public string Url { get; set; }
+        public string PageUUID { get; set; }
     }
 
     public class PagePosition

@@ -4,7 +4,7 @@ using System.Net.Http;
 namespace Tests
 {
     // The site that test.sh started on loopback; its address comes from SITE_URL.
-    public static class Site
+    public static class SiteClient
     {
         static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromMinutes(2) };
 
@@ -21,6 +21,16 @@ namespace Tests
         public static string GetText(string path)
         {
             return Get(path).Content.ReadAsStringAsync().Result;
+        }
+
+        public static string PostText(string path, params string[] pairs)
+        {
+            var form = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>();
+            for (var i = 0; i < pairs.Length; i += 2)
+            {
+                form.Add(new System.Collections.Generic.KeyValuePair<string, string>(pairs[i], pairs[i + 1]));
+            }
+            return Client.PostAsync(Url(path), new FormUrlEncodedContent(form)).Result.Content.ReadAsStringAsync().Result;
         }
     }
 }
