@@ -131,9 +131,32 @@ namespace Develope.SiteModules
 
 namespace Develope.Cms.Config
 {
+    // A config stored in App_Data/Configs/{UUID}.json with its type.
     public class ConfigBase
     {
         public string UUID { get; set; }
+
+        public static string FileOf(string uuid)
+        {
+            if (!System.Text.RegularExpressions.Regex.IsMatch(uuid ?? "", @"^[\w-]+$"))
+            {
+                throw new ArgumentException("Invalid config: " + uuid);
+            }
+            return Telnoren.CMS.Common.DataStore.PathOf("Configs", uuid + ".json");
+        }
+
+        public static ConfigBase Load(string uuid)
+        {
+            var path = FileOf(uuid);
+            return System.IO.File.Exists(path) ? JsonConvert.DeserializeObject<ConfigBase>(System.IO.File.ReadAllText(path), Telnoren.CMS.Common.DataStore.Settings) : null;
+        }
+
+        public void Save()
+        {
+            var path = FileOf(UUID);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+            System.IO.File.WriteAllText(path, JsonConvert.SerializeObject(this, typeof(ConfigBase), Formatting.Indented, Telnoren.CMS.Common.DataStore.Settings));
+        }
     }
 
     public class ConfigWrapper

@@ -56,19 +56,14 @@ namespace Telnoren.CMS.Common
         };
     }
 
-    // The system config: App_Data/system.json.
-    public class SystemConfig
+    // The system config: App_Data/Configs/system.json.
+    public class SystemConfig : Develope.Cms.Config.ConfigBase
     {
         public string GoogleStatsId { get; set; }
 
-        public static SystemConfig Load()
+        public static SystemConfig Current
         {
-            return DataStore.Read<SystemConfig>(DataStore.PathOf("system.json")) ?? new SystemConfig();
-        }
-
-        public void Save()
-        {
-            DataStore.Write(DataStore.PathOf("system.json"), this);
+            get { return Load("system") as SystemConfig ?? new SystemConfig { UUID = "system" }; }
         }
     }
 }

@@ -6,7 +6,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared.DisplayTemplates
     {
         public override void Execute()
         {
-            Layout = ViewBag.Layout ?? "~/Views/Shared/EditorTemplates/_TR.cshtml";
+            Layout = "~/Views/Shared/EditorTemplates/_TR.cshtml";
             Write(ViewData.TemplateInfo.FormattedModelValue);
         }
     }

@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using Develope.Controllers.UserAdmin.Models;
+using Telnoren.CMS.Common;
+using Telnoren.CMS.Content.Models;
+using Telnoren.CMS.Content.Query;
+using Telnoren.CMS.Sites.Models;
+using Telnoren.Globalization;
+
+namespace Develope.Controllers
+{
+    public class UserAdminController : Controller
+    {
+        static StatsModel Stats()
+        {
+            return new StatsModel { GoogleStatsId = SystemConfig.Current.GoogleStatsId };
+        }
+
+        // The admin home: its widgets as child actions.
+        public ActionResult Index()
+        {
+            ViewBag.Title = "Úvod".Localize();
+            ViewBag.SelectedMenu = "link-home";
+            return View(Stats());
+        }
+
+        public ActionResult Stats(string siteName)
+        {
+            return View(Stats());
+        }
+
+        [ChildActionOnly]
+        public ActionResult StatsWidget()
+        {
+            return PartialView(Stats());
+        }
+
+        [ChildActionOnly]
+        public ActionResult WeatherWidget()
+        {
+            return PartialView();
+        }
+
+        // The site's messages, newest first, with a detail link per message.
+        [ChildActionOnly]
+        public ActionResult DashboardContentsModule()
+        {
+            var site = Site.Current ?? Site.All().FirstOrDefault();
+            var repository = site == null ? null : site.GetRepository();
+            var folder = repository == null ? null : repository.Folders.FirstOrDefault(f => f.SchemaName == "Message");
+            if (folder == null)
+            {
+                return new EmptyResult();
+            }
+            ViewBag.Columns = new Dictionary<string, Column>
+            {
+                { "Subject", new Column { Name = "Subject", Label = "Předmět".Localize() } },
+                { "UtcCreationDate", new Column { Name = "UtcCreationDate", Label = "Datum".Localize() } }
+            };
+            ViewBag.DetailUrl = "/DevelopeModule/Message/MessageText?siteName=" + Url.Encode(site.Name) + "&UUID={UUID}";
+            ViewBag.AllItemsUrl = "";
+            ViewBag.Class = "dashboard-module messages";
+            ViewBag.ModuleTitle = "Zprávy".Localize();
+            return PartialView(new ContentQuery(folder) { Take = 10 });
+        }
+    }
+
+    public class MessageController : Controller
+    {
+        // A message of the site's repository, shown whole.
+        public ActionResult MessageText(string uuid)
+        {
+            var site = Site.Current ?? Site.All().FirstOrDefault();
+            var repository = site == null ? null : site.GetRepository();
+            var content = repository == null ? null : repository.Folders.Where(f => f.SchemaName == "Message")
+                .Select(f => Telnoren.CMS.Content.Services.ContentStore.For(repository).Get(f, uuid)).FirstOrDefault(c => c != null);
+            if (content == null)
+            {
+                return HttpNotFound();
+            }
+            return View(Develope.Models.Contents.ContentBase.From<Develope.Models.Contents.Message>(content));
+        }
+    }
+}
