@@ -62,6 +62,20 @@ namespace Tests
             Assert.Contains("Status code: 500", text);
             Assert.Contains("ArgumentException", text);
             Assert.Contains("/DevelopeModule/Config/Edit", text);
+
+            var siteFile = System.IO.Path.Combine(System.Environment.GetEnvironmentVariable("DATA_PATH"), "Sites", "Main", "site.json");
+            var site = System.IO.File.ReadAllText(siteFile);
+            System.IO.File.WriteAllText(siteFile, site.Replace("\"Offline\": false", "\"Offline\": true"));
+            try
+            {
+                var offline = SiteClient.Get("/Main/home");
+                Assert.Equal(HttpStatusCode.ServiceUnavailable, offline.StatusCode);
+                Assert.Contains("http-equiv=\"refresh\" content=\"30\"", offline.Content.ReadAsStringAsync().Result);
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(siteFile, site);
+            }
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Tests
     public class StoreTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "store-tests-" + Guid.NewGuid().ToString("N"));
+        readonly string siteData = Environment.GetEnvironmentVariable("DATA_PATH");
 
         public StoreTests()
         {
@@ -23,6 +24,7 @@ namespace Tests
 
         public void Dispose()
         {
+            Environment.SetEnvironmentVariable("DATA_PATH", siteData);
             Directory.Delete(folder, true);
         }
 

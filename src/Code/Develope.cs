@@ -21,14 +21,17 @@ namespace Develope.Models.Contents
     {
         public string UUID { get; set; }
 
+        [JsonIgnore]
+        public string FolderName { get; set; }
+
         public static T From<T>(TextContent content) where T : ContentBase, new()
         {
             if (content == null)
             {
                 return null;
             }
-            var item = new T();
-            foreach (var property in typeof(T).GetProperties().Where(p => p.CanWrite && p.PropertyType == typeof(string)))
+            var item = new T { FolderName = content.FolderName };
+            foreach (var property in typeof(T).GetProperties().Where(p => p.CanWrite && p.PropertyType == typeof(string) && p.Name != "FolderName"))
             {
                 property.SetValue(item, content.GetString(property.Name));
             }
@@ -82,6 +85,32 @@ namespace Develope.SiteModules
     {
         Menu,
         Tree
+    }
+
+    // A kind of module that can be placed on a page: the child action that shows it and its config's type.
+    public class SiteModuleType
+    {
+        public string Name { get; set; }
+        public string Area { get; set; }
+        public string Controller { get; set; }
+        public string Action { get; set; }
+        public Type ConfigType { get; set; }
+    }
+
+    public static class SiteModuleTypes
+    {
+        public static readonly List<SiteModuleType> All = new List<SiteModuleType>
+        {
+            new SiteModuleType { Name = "Article", Area = "DevelopeModule", Controller = "Article", Action = "Detail", ConfigType = typeof(Develope.Cms.Config.Modules.ArticleConfig) },
+            new SiteModuleType { Name = "Tree", Area = "DevelopeModule", Controller = "Tree", Action = "Index", ConfigType = typeof(Develope.Cms.Config.Modules.TreeConfig) },
+            new SiteModuleType { Name = "PageContent", Area = "ElvavexModule", Controller = "PageContent", Action = "Detail", ConfigType = typeof(Elvavex.Cms.Config.Modules.PageContentConfig) },
+            new SiteModuleType { Name = "Gallery", Area = "ElvavexModule", Controller = "Gallery", Action = "Gallery", ConfigType = typeof(Elvavex.Cms.Config.Modules.GalleryConfig) }
+        };
+
+        public static SiteModuleType Get(string name)
+        {
+            return All.First(t => string.Equals(t.Name, name, StringComparison.OrdinalIgnoreCase));
+        }
     }
 
     public class ModuleConfigGroup
@@ -254,7 +283,7 @@ namespace Develope.Models
         public bool CreateNew { get; set; }
     }
 
-    // A navigation tree over the tree items of a folder; the current page's item and its ancestors are marked.
+    // A navigation tree over the tree items of a folder: the current page's item is current, its ancestors selected.
     public class TreeModel
     {
         public TreeConfig Config { get; set; }
@@ -281,7 +310,8 @@ namespace Develope.Models
         public bool IsSelected(Tree item)
         {
             var current = AllItems.FirstOrDefault(IsCurrent);
-            for (var parent = current; parent != null; parent = AllItems.FirstOrDefault(t => t.UUID == parent.ParentUUID))
+            Func<Tree, Tree> parentOf = t => AllItems.FirstOrDefault(p => !string.IsNullOrEmpty(t.ParentUUID) && p.UUID == t.ParentUUID);
+            for (var parent = current == null ? null : parentOf(current); parent != null; parent = parentOf(parent))
             {
                 if (parent.UUID == item.UUID)
                 {
@@ -405,15 +435,18 @@ namespace Develope.Helpers
             return html.IconImage(icon.ToString().ToLowerInvariant());
         }
 
-        // Marks a module's block for the administrator's inline editing of its config.
+        // Marks a module's block, for an administrator, with the address of its config editor.
         public static IHtmlString EditConfig<TConfig>(object model)
         {
             var config = model.GetType().GetProperty("Config")?.GetValue(model) as Develope.SiteModules.ModuleConfigBase;
-            if (config == null || !Elvavex.Helpers.AuthHelpers.IsAdministrator())
+            var site = Site.Current;
+            if (config == null || site == null || !Elvavex.Helpers.AuthHelpers.IsAdministrator())
             {
                 return MvcHtmlString.Empty;
             }
-            return new HtmlString(string.Format(" data-config-type=\"{0}\" data-page=\"{1}\" data-position=\"{2}\"", typeof(TConfig).Name, HttpUtility.HtmlAttributeEncode(config.PageUUID), HttpUtility.HtmlAttributeEncode(config.PagePositionId)));
+            var url = string.Format("/DevelopeModule/Modules/ModuleConfigEdit?siteName={0}&pageUUID={1}&positionId={2}",
+                HttpUtility.UrlEncode(site.Name), HttpUtility.UrlEncode(config.PageUUID), HttpUtility.UrlEncode(config.PagePositionId));
+            return new HtmlString(" data-edit-config=\"" + HttpUtility.HtmlAttributeEncode(url) + "\"");
         }
 
         // Marks a content's block for the administrator's inline editing.

@@ -289,15 +289,18 @@ namespace Elvavex.Helpers
             return Develope.Helpers.DevelopeViewHelper.EditConfig<object>(model);
         }
 
-        // Marks a content's block with its UUID for the administrator's inline editing.
+        // Marks a content's block, for an administrator, with the address of its Edit screen.
         public static IHtmlString Edit(object item)
         {
             var content = item as ContentBase;
-            if (content == null || !AuthHelpers.IsAdministrator())
+            var site = Site.Current;
+            if (content == null || site == null || !AuthHelpers.IsAdministrator())
             {
                 return MvcHtmlString.Empty;
             }
-            return new HtmlString(string.Format(" data-content-uuid=\"{0}\"", HttpUtility.HtmlAttributeEncode(content.UUID)));
+            var url = string.Format("/ElvavexModule/TextContent/Edit?siteName={0}&repositoryName={1}&folderName={2}&UUID={3}",
+                HttpUtility.UrlEncode(site.Name), HttpUtility.UrlEncode(site.Repository), HttpUtility.UrlEncode(content.FolderName), HttpUtility.UrlEncode(content.UUID));
+            return new HtmlString(" data-edit-content=\"" + HttpUtility.HtmlAttributeEncode(url) + "\"");
         }
 
         public static string ContentAddUrl(HtmlHelper html, TextFolder folder, bool popup)
@@ -312,6 +315,56 @@ namespace Elvavex.Helpers
         public static string GetCachedImageUrl(string path, int width, int height)
         {
             return string.Format("/ElvavexModule/Image/Cached?path={0}&width={1}&height={2}", HttpUtility.UrlEncode(path ?? ""), width, height);
+        }
+    }
+}
+
+namespace Elvavex.Helpers
+{
+    using System.Drawing;
+    using System.Drawing.Drawing2D;
+    using System.Drawing.Imaging;
+    using System.IO;
+    using Telnoren.CMS.Content.Services;
+
+    // Images resized to fit a box (never enlarged), made on first request and kept in the repository's Cache folder.
+    public static class ImageCache
+    {
+        public static string GetCachedFile(string url, int width, int height)
+        {
+            var source = MediaStore.PhysicalPathOf(url);
+            if (source == null || width <= 0 || height <= 0)
+            {
+                return null;
+            }
+            var media = Path.GetDirectoryName(source);
+            while (Path.GetFileName(media) != "Media")
+            {
+                media = Path.GetDirectoryName(media);
+            }
+            var target = Path.Combine(Path.GetDirectoryName(media), "Cache", width + "x" + height, source.Substring(media.Length + 1));
+            if (!File.Exists(target) || File.GetLastWriteTimeUtc(target) < File.GetLastWriteTimeUtc(source))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                Resize(source, target, width, height);
+            }
+            return target;
+        }
+
+        public static void Resize(string source, string target, int width, int height)
+        {
+            using (var image = Image.FromFile(source))
+            {
+                var scale = Math.Min(1, Math.Min((double)width / image.Width, (double)height / image.Height));
+                var size = new Size(Math.Max(1, (int)Math.Round(image.Width * scale)), Math.Max(1, (int)Math.Round(image.Height * scale)));
+                using (var thumbnail = new Bitmap(size.Width, size.Height))
+                using (var graphics = Graphics.FromImage(thumbnail))
+                {
+                    graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                    graphics.DrawImage(image, 0, 0, size.Width, size.Height);
+                    thumbnail.Save(target, image.RawFormat.Equals(ImageFormat.Png) || image.RawFormat.Equals(ImageFormat.Gif) ? ImageFormat.Png : ImageFormat.Jpeg);
+                }
+            }
         }
     }
 }

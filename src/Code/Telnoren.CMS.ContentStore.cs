@@ -285,3 +285,94 @@ namespace Telnoren.CMS.Content.Services
         }
     }
 }
+
+namespace Telnoren.CMS.Content.Services
+{
+    // The media folders and files of a repository: ordinary folders and files under its Media folder,
+    // a folder's full name joining its path with "~", a file's URL "~/Media/{repository}/{path}".
+    public class MediaStore
+    {
+        readonly Repository repository;
+
+        MediaStore(Repository repository)
+        {
+            this.repository = repository;
+        }
+
+        public static MediaStore For(Repository repository)
+        {
+            return new MediaStore(repository);
+        }
+
+        public string PathOf(string folderName, string fileName = null)
+        {
+            var parts = FolderHelper.SplitFullName(folderName).Concat(fileName == null ? new string[0] : new[] { fileName }).ToList();
+            if (parts.Any(p => p == ".." || p == "." || p.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0))
+            {
+                throw new ArgumentException("Invalid name.");
+            }
+            return Path.Combine(new[] { repository.MediaPath }.Concat(parts).ToArray());
+        }
+
+        public IEnumerable<Folder> ChildFolders(string folderName)
+        {
+            var path = PathOf(folderName);
+            return Directory.Exists(path)
+                ? Directory.GetDirectories(path).OrderBy(d => d).Select(d => new Folder
+                {
+                    FullName = FolderHelper.CombineFullName(FolderHelper.SplitFullName(folderName).Concat(new[] { Path.GetFileName(d) })),
+                    UtcCreationDate = Directory.GetCreationTimeUtc(d)
+                }).ToList()
+                : new List<Folder>();
+        }
+
+        public IEnumerable<MediaContent> Files(string folderName)
+        {
+            var path = PathOf(folderName);
+            return Directory.Exists(path)
+                ? Directory.GetFiles(path).OrderBy(f => f).Select(f => ToContent(folderName, new FileInfo(f))).ToList()
+                : new List<MediaContent>();
+        }
+
+        MediaContent ToContent(string folderName, FileInfo file)
+        {
+            var path = string.Join("/", FolderHelper.SplitFullName(folderName).Concat(new[] { file.Name }).Select(Uri.EscapeDataString));
+            return new MediaContent
+            {
+                FolderName = folderName,
+                FileName = file.Name,
+                Size = file.Length,
+                UtcCreationDate = file.CreationTimeUtc,
+                Url = "~/Media/" + Uri.EscapeDataString(repository.Name) + "/" + path
+            };
+        }
+
+        public MediaContent Save(string folderName, string fileName, Stream data)
+        {
+            Directory.CreateDirectory(PathOf(folderName));
+            var target = PathOf(folderName, Path.GetFileName(fileName));
+            using (var file = File.Create(target))
+            {
+                data.CopyTo(file);
+            }
+            return ToContent(folderName, new FileInfo(target));
+        }
+
+        // The file a media URL ("~/Media/{repository}/{path}" or "/Media/…") names, or null.
+        public static string PhysicalPathOf(string url)
+        {
+            var parts = (url ?? "").TrimStart('~').Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToList();
+            if (parts.Count < 3 || parts[0] != "Media")
+            {
+                return null;
+            }
+            var repository = Repository.Load(parts[1]);
+            if (repository == null)
+            {
+                return null;
+            }
+            var path = For(repository).PathOf(FolderHelper.CombineFullName(parts.Skip(2).Take(parts.Count - 3)), parts.Last());
+            return File.Exists(path) ? path : null;
+        }
+    }
+}

@@ -130,7 +130,7 @@ WriteAttribute("class", Tuple.Create(" class=\"", 641), Tuple.Create("\"", 672)
 , Tuple.Create(Tuple.Create(" ", 659), Tuple.Create("level-", 660), true)
             
             #line 44 "..\..\Areas\DevelopeModule\Views\Tree\_TreeItem.cshtml"
-, Tuple.Create(Tuple.Create("", 666), Tuple.Create<System.Object, System.Int32>(level
+, Tuple.Create(Tuple.Create("", 666), Tuple.Create<System.Object, System.Int32>(level + 1
             
             #line default
             #line hidden
