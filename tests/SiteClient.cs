@@ -23,6 +23,12 @@ namespace Tests
             return Get(path).Content.ReadAsStringAsync().Result;
         }
 
+        public static string PostFile(string path, string field, string fileName, byte[] data)
+        {
+            var content = new MultipartFormDataContent { { new ByteArrayContent(data), field, fileName } };
+            return Client.PostAsync(Url(path), content).Result.Content.ReadAsStringAsync().Result;
+        }
+
         public static string PostText(string path, params string[] pairs)
         {
             var form = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, string>>();

@@ -169,3 +169,6 @@
         updateCommands();
     });
 })(jQuery);
+
+// The media library's upload button sends its file as soon as one is chosen.
+jQuery(document).on('change', '.upload-button input:file', function () { jQuery(this).closest('form').submit(); });

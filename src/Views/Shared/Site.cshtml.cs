@@ -22,7 +22,8 @@ namespace Telnoren.Views.Precompiled.Views.Shared
         public override void Execute()
         {
             var siteName = ViewContext.HttpContext.Request.QueryString["siteName"];
-            var repositoryName = ViewContext.HttpContext.Request.QueryString["repositoryName"];
+            var site = Telnoren.CMS.Sites.Models.Site.Current;
+            var repositoryName = ViewContext.HttpContext.Request.QueryString["repositoryName"] ?? (site == null ? null : site.Repository);
             WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n");
             Write(Html.Partial("~/Views/Shared/_Head.cshtml"));
             Write(RenderSection("ScriptCSS", false));

@@ -419,7 +419,7 @@ WriteLiteral("        ");
 
 WriteLiteral(" <strong>");
 
-                  Write(ViewContext.RequestContext.GetRequestValue("folderPath"));
+                  Write(ViewContext.RequestContext.GetRequestValue("FolderName"));
 
 WriteLiteral("</strong>\r\n    </h1>\r\n    \r\n\r\n");
 
