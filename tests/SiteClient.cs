@@ -23,6 +23,11 @@ namespace Tests
             return Get(path).Content.ReadAsStringAsync().Result;
         }
 
+        public static string Post(string path, HttpContent content)
+        {
+            return Client.PostAsync(Url(path), content).Result.Content.ReadAsStringAsync().Result;
+        }
+
         public static string PostFile(string path, string field, string fileName, byte[] data)
         {
             var content = new MultipartFormDataContent { { new ByteArrayContent(data), field, fileName } };

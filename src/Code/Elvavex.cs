@@ -95,7 +95,8 @@ namespace Elvavex.Models
 
 namespace Elvavex.Models.Contents
 {
-    public class ElvavexContentWrapper
+    // The model of the text-content forms: the content's place, and its fields by name for the generated form template.
+    public class ElvavexContentWrapper : System.Dynamic.DynamicObject
     {
         public string RepositoryName { get; set; }
         public string SchemaName { get; set; }
@@ -103,6 +104,12 @@ namespace Elvavex.Models.Contents
         public bool IsDummy { get; set; }
         public string UUID { get; set; }
         public TextContent TextContent { get; set; }
+
+        public override bool TryGetMember(System.Dynamic.GetMemberBinder binder, out object result)
+        {
+            result = TextContent == null ? null : TextContent.GetString(binder.Name);
+            return true;
+        }
     }
 }
 
@@ -364,6 +371,52 @@ namespace Elvavex.Helpers
                     graphics.DrawImage(image, 0, 0, size.Width, size.Height);
                     thumbnail.Save(target, image.RawFormat.Equals(ImageFormat.Png) || image.RawFormat.Equals(ImageFormat.Gif) ? ImageFormat.Png : ImageFormat.Jpeg);
                 }
+            }
+        }
+    }
+}
+
+namespace Elvavex.Helpers
+{
+    using System.IO;
+    using System.Text;
+    using System.Web.Hosting;
+
+    // The form template of a schema: Razor source made of each field's part, as its control type's view writes it,
+    // kept under ~/Views/Generated where MVC's RazorViewEngine compiles it, and written again when it changes.
+    public static class FormTemplate
+    {
+        public static string Generate(ControllerContext context, Schema schema)
+        {
+            var source = new StringBuilder("@* The form of the schema " + schema.Repository.Name + "/" + schema.Name + ", made from its fields. *@\r\n");
+            source.Append("<form action=\"@Request.RawUrl\" method=\"post\" enctype=\"multipart/form-data\">\r\n<table class=\"content-form\">");
+            foreach (var column in schema.Columns)
+            {
+                source.Append(Render(context, "~/Areas/ElvavexModule/Views/Shared/ControlTypes/" + (column.ControlType ?? "TextBox") + ".cshtml", column));
+            }
+            return source.Append("</table>\r\n</form>\r\n").ToString();
+        }
+
+        public static string VirtualPathFor(ControllerContext context, Schema schema)
+        {
+            var virtualPath = "~/Views/Generated/" + schema.Repository.Name + "/" + schema.Name + ".cshtml";
+            var file = HostingEnvironment.MapPath(virtualPath);
+            var source = Generate(context, schema);
+            if (!File.Exists(file) || File.ReadAllText(file) != source)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllText(file, source);
+            }
+            return virtualPath;
+        }
+
+        static string Render(ControllerContext context, string viewPath, object model)
+        {
+            var result = ViewEngines.Engines.FindPartialView(context, viewPath);
+            using (var writer = new StringWriter())
+            {
+                result.View.Render(new ViewContext(context, result.View, new ViewDataDictionary(model), new TempDataDictionary(), writer), writer);
+                return writer.ToString();
             }
         }
     }

@@ -172,3 +172,12 @@
 
 // The media library's upload button sends its file as soon as one is chosen.
 jQuery(document).on('change', '.upload-button input:file', function () { jQuery(this).closest('form').submit(); });
+
+// Picking contents (select categories): "save" hands the checked contents to the window that opened the list.
+jQuery(document).on('click', '.form-button.save', function () {
+    var values = jQuery('.content input.select:checked').map(function () { return this.value; }).get();
+    var context = jQuery.popContext.getCurrent();
+    context.select(values);
+    context.close();
+    return false;
+});
