@@ -36,6 +36,13 @@ namespace Tests
             public override string PathInfo { get { return ""; } }
             public override string RawUrl { get { return "/Items/Index?" + query; } }
             public override NameValueCollection ServerVariables { get { return new NameValueCollection(); } }
+            public override HttpFileCollectionBase Files { get { return new NoFiles(); } }
+        }
+
+        class NoFiles : HttpFileCollectionBase
+        {
+            public override HttpPostedFileBase this[string name] { get { return null; } }
+            public override int Count { get { return 0; } }
         }
 
         class Response : HttpResponseBase

@@ -36,7 +36,7 @@ namespace Tests
             Assert.Contains("level-1 index-0  current\"", page);
             Assert.Contains("<ul class=\"tree-items level-1\">", page);
             Assert.Contains("href=\"/Main/gallery\"", page);
-            Assert.Contains("data-lightbox=\"gallery-2\"", page);
+            Assert.Contains("data-lightbox=\"gallery-gallery\"", page);
             Assert.Contains("Photo title", page);
 
             var thumbnail = SiteClient.Get("/ElvavexModule/Image/Cached?path=~%2FMedia%2FMain%2FGallery%2Fphoto.png&width=200&height=150");

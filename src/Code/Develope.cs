@@ -58,6 +58,7 @@ namespace Develope.Models.Contents
         public string Title { get; set; }
         public string ParentUUID { get; set; }
         public string PageName { get; set; }
+        public string Url { get; set; }
     }
 
     // An item of a list that the ListOfDevelopeObjects editor edits; derived classes add its fields.
@@ -138,6 +139,7 @@ namespace Develope.SiteModules
         [HiddenInput(DisplayValue = false)]
         public string PagePositionId { get; set; }
         public string ModuleKey { get; set; }
+        [UIHint("FieldAutoComplete")]
         public string FolderName { get; set; }
 
         public virtual string GetEditorTitle()
@@ -201,6 +203,27 @@ namespace Develope.Cms.Config
         }
     }
 
+    // The options for making a module of the named kind: its key, title, page and folder, its view and content.
+    public class ModuleBuilderConfig : ConfigBase, IModuleConfigBuilder
+    {
+        public string ModuleName { get; set; }
+        public string ModuleKey { get; set; }
+        public string UserTitle { get; set; }
+        public string PageName { get; set; }
+        public string FolderName { get; set; }
+        public bool CreateViewForPage { get; set; }
+        public bool CreateCustomView { get; set; }
+        public bool AddTextContent { get; set; }
+        public bool CreateDetail { get; set; }
+        public bool CreateDetailCustomView { get; set; }
+
+        // A module that lists contents can also get a detail page.
+        public bool CanAllowDetail
+        {
+            get { return ModuleName == "Article" || ModuleName == "Gallery"; }
+        }
+    }
+
     public interface IModuleConfigBuilder
     {
         string ModuleName { get; }
@@ -224,6 +247,8 @@ namespace Develope.Cms.Config.Modules
     public class ArticleConfig : ModuleConfigBase
     {
         public bool Lightbox { get; set; }
+        [UIHint("File"), Description("Shown when the article has no image of its own.")]
+        public string DefaultImage { get; set; }
         public int PreviewWidth { get; set; } = 400;
         public int PreviewHeight { get; set; } = 300;
 
@@ -241,6 +266,19 @@ namespace Develope.Cms.Config.Modules
     public class TreeConfig : ModuleConfigBase
     {
         public TreeItemType ItemType { get; set; }
+        [UIHint("MenuPageTarget"), Description("A first item leading to a page or an address.")]
+        public Develope.Models.Contents.Menu.MenuTargetEdit HomeLink { get; set; } = new Develope.Models.Contents.Menu.MenuTargetEdit();
+        [UIHint("ListOfObjects")]
+        public List<TreeLink> Links { get; set; } = new List<TreeLink>();
+    }
+
+    // An item the tree shows after the folder's: a link to an address or to a file.
+    public class TreeLink
+    {
+        public string Title { get; set; }
+        public string Url { get; set; }
+        [UIHint("FileInLIst")]
+        public string File { get; set; }
     }
 }
 
@@ -323,7 +361,7 @@ namespace Develope.Models
 
         public string GetUrl(Tree item)
         {
-            return UrlOf == null ? item.PageName : UrlOf(item);
+            return !string.IsNullOrEmpty(item.Url) ? item.Url : UrlOf == null ? item.PageName : UrlOf(item);
         }
     }
 

@@ -31,6 +31,18 @@ namespace Elvavex.Cms.Config.Modules
         public bool ShowText { get; set; }
         public bool ShowTitle { get; set; } = true;
         public bool Lightbox { get; set; } = true;
+        [UIHint("ListOfDevelopeObjects"), Develope.Models.Controls.FieldDisplay]
+        public List<GalleryPhoto> Photos { get; set; } = new List<GalleryPhoto>();
+        [UIHint("MultiFiles")]
+        public string MoreImages { get; set; }
+    }
+
+    // A photo the gallery shows after the folder's items.
+    public class GalleryPhoto : Develope.Models.Contents.DevelopeContentWrapper
+    {
+        public string Title { get; set; }
+        [UIHint("ElvavexImageInList")]
+        public string Image { get; set; }
     }
 
     public class PageContentConfig : Develope.SiteModules.ModuleConfigBase

@@ -120,7 +120,7 @@ namespace Telnoren.Web.Mvc.Html
         // Keeps the shown label beside the picked value, so that a form shown again shows it too.
         public static IHtmlString HiddenFieldsForAutocomplete(this HtmlHelper html, ModelMetadata metadata, object model)
         {
-            var name = html.ViewData.TemplateInfo.GetFullHtmlFieldName("") + "_label";
+            var name = html.ViewData.TemplateInfo.GetFullHtmlFieldName(metadata.PropertyName) + "_label";
             return new HtmlString(string.Format("<input type=\"hidden\" name=\"{0}\" value=\"{1}\" />", HttpUtility.HtmlAttributeEncode(name), HttpUtility.HtmlAttributeEncode(metadata.GetDisplayValue(model))));
         }
     }

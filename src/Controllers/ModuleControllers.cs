@@ -66,7 +66,12 @@ namespace Develope.Controllers
             var config = Config<ArticleConfig>();
             var folder = Folder(config);
             var content = folder == null ? null : new ContentQuery(folder) { UUID = uuid, Take = 1 }.FirstOrDefault();
-            return PartialView(new ArticleModel { Config = config, CurrentItem = ContentBase.From<Article>(content), UniqueCssClass = "module-" + config.ModuleKey });
+            var article = ContentBase.From<Article>(content);
+            if (article != null && string.IsNullOrEmpty(article.Image))
+            {
+                article.Image = config.DefaultImage;
+            }
+            return PartialView(new ArticleModel { Config = config, CurrentItem = article, UniqueCssClass = "module-" + config.ModuleKey });
         }
     }
 
@@ -84,6 +89,19 @@ namespace Develope.Controllers
                 CurrentPageName = CurrentPage.Name,
                 UrlOf = t => Url.RouteUrl("Page", new { siteName = Site.Current.Name, pageName = t.PageName })
             };
+            var home = config.HomeLink == null ? null : config.HomeLink.IsPage
+                ? Site.Current.Pages.Where(p => p.UUID == config.HomeLink.PageUUID).Select(p => new Tree { UUID = "home-link", Title = p.Title, PageName = p.Name }).FirstOrDefault()
+                : string.IsNullOrEmpty(config.HomeLink.Url) ? null : new Tree { UUID = "home-link", Title = config.HomeLink.Url, Url = config.HomeLink.Url };
+            if (home != null)
+            {
+                model.AllItems.Insert(0, home);
+            }
+            model.AllItems.AddRange(config.Links.Select((l, i) => new Tree
+            {
+                UUID = "link-" + i,
+                Title = l.Title,
+                Url = string.IsNullOrEmpty(l.File) ? l.Url : VirtualPathUtility.ToAbsolute(l.File)
+            }));
             if (config.ItemType == TreeItemType.Tree)
             {
                 var item = model.AllItems.FirstOrDefault(model.IsCurrent);
@@ -129,7 +147,10 @@ namespace Elvavex.Controllers
         public ActionResult Gallery()
         {
             var config = Config<GalleryConfig>();
-            return PartialView(new GalleryModel { Config = config, Items = Items<GalleryItem>(config), UniqueCssClass = "module-" + config.ModuleKey });
+            var items = Items<GalleryItem>(config)
+                .Concat(config.Photos.Select(p => new GalleryItem { Title = p.Title, Image = p.Image }))
+                .Concat((config.MoreImages ?? "").Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(i => new GalleryItem { Image = i }));
+            return PartialView(new GalleryModel { Config = config, Items = items.ToList(), UniqueCssClass = "module-" + config.ModuleKey });
         }
     }
 }

@@ -117,7 +117,7 @@ WriteLiteral(" id=\"PageTarget_Url\"");
 
 WriteLiteral(" type=\"radio\"");
 
-WriteLiteral(" name=\"IsPage\"");
+WriteLiteral(" name=\"" + ViewData.TemplateInfo.GetFullHtmlFieldName("IsPage") + "\"");
 
 WriteLiteral(" value=\"false\"");
 
@@ -153,7 +153,7 @@ WriteLiteral(" id=\"PageTarget_Page\"");
 
 WriteLiteral(" type=\"radio\"");
 
-WriteLiteral(" name=\"IsPage\"");
+WriteLiteral(" name=\"" + ViewData.TemplateInfo.GetFullHtmlFieldName("IsPage") + "\"");
 
 WriteLiteral(" value=\"true\"");
 

@@ -16,3 +16,12 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
         }
     }
 }
+
+namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
+{
+    // Whole numbers: a text box, as MVC would otherwise write one without its row.
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Int32.cshtml")]
+    public class Int32_view : String_view
+    {
+    }
+}

@@ -166,8 +166,8 @@ WriteLiteral(" type=\"textbox\"");
 
 WriteLiteral(" data-bind=\"value: name, attr: {name: $parent.getName($index())+\'.Name\'}\"");
 
-WriteLiteral(" /></td>\r\n\t\t            <!--td><input type=\"textbox\" data-bind=\"value: path, attr: {" +
-"name: $parent.getName($index())+\'.DeployPath\'}\" /></td-->\r\n\t\t            \r\n\t" +
+WriteLiteral(" /></td>\r\n\t\t            <td><input type=\"textbox\" data-bind=\"value: path, attr: {" +
+"name: $parent.getName($index())+\'.DeployPath\'}\" /></td>\r\n\t\t            \r\n\t" +
 "\t            <td><a");
 
 WriteLiteral(" class=\"action left\"");

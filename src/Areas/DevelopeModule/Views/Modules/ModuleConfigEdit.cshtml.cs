@@ -218,7 +218,7 @@ WriteLiteral(">");
 Write("Cancel".Localize());
 
 WriteLiteral("</a>\r\n</div>\r\n<script>\r\n    $(function () {\r\n        $(\'#cancelBtn\').click(function " +
-") {\r\n            $.popContext.getCurrent().close();\r\n        });\r\n    });\r\n</script>");
+"() {\r\n            $.popContext.getCurrent().close();\r\n        });\r\n    });\r\n</script>");
 
         }
     }
