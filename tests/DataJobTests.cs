@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -10,8 +12,14 @@ namespace Tests
             var page = SiteClient.GetText("/Sites/Home/Relation");
             Assert.Contains("<title>Start</title>", page);
             Assert.Contains("\"text\": \"Main site\"", page);
-            Assert.Contains("\"membership\": 0", page);
-            Assert.Contains("\"content\": 0", page);
+            int IndexOfMain(string list)
+            {
+                var names = Regex.Matches(Regex.Match(page, "var " + list + " = (\\[.*?\\]);", RegexOptions.Singleline).Groups[1].Value, "\"name\": \"(\\w+)\"");
+                return names.Cast<Match>().Select(m => m.Groups[1].Value).ToList().IndexOf("Main");
+            }
+            Assert.Contains("\"membership\": " + IndexOfMain("membership"), page);
+            Assert.Contains("\"content\": " + IndexOfMain("content"), page);
+            Assert.NotEqual(-1, IndexOfMain("content"));
         }
 
         [Fact]

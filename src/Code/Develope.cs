@@ -365,6 +365,7 @@ namespace Develope.Models
         }
     }
 
+    // A task's state as the progress page polls it.
     public class TaskProgressModel
     {
         public Guid Guid { get; set; }
@@ -379,6 +380,45 @@ namespace Develope.Models
         public bool Finished { get; set; }
         public string RedirectUrl { get; set; } = "";
         public bool ContinueButton { get; set; }
+
+        static readonly System.Collections.Concurrent.ConcurrentDictionary<Guid, TaskProgressModel> Tasks = new System.Collections.Concurrent.ConcurrentDictionary<Guid, TaskProgressModel>();
+
+        public static TaskProgressModel Find(Guid guid)
+        {
+            TaskProgressModel task;
+            return Tasks.TryGetValue(guid, out task) ? task : null;
+        }
+
+        // Runs the work in the background; it reports each step through Step, and the task ends Finished.
+        public static TaskProgressModel Start(string title, string redirectUrl, Action<TaskProgressModel> work)
+        {
+            var task = new TaskProgressModel { Guid = Guid.NewGuid(), Title = title, RedirectUrl = redirectUrl, ContinueButton = true, LogMessages = "" };
+            Tasks[task.Guid] = task;
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                try
+                {
+                    work(task);
+                }
+                catch (Exception e)
+                {
+                    task.LogMessages += HttpUtility.HtmlEncode(e.Message) + "<br />";
+                }
+                task.Finished = true;
+            });
+            return task;
+        }
+
+        public void Step(string description)
+        {
+            lock (this)
+            {
+                Index++;
+                Progress = Count == 0 ? 100 : Math.Min(100, Index * 100 / Count);
+                Description = HttpUtility.HtmlEncode(description);
+                LogMessages += Description + "<br />";
+            }
+        }
     }
 }
 
@@ -388,7 +428,82 @@ namespace Develope.Models.ImportExport
     {
         public bool FileChecked { get; set; }
         public string Formatter { get; set; }
-        public List<string> Mappings { get; set; } = new List<string>();
+        public List<ColumnMapping> Mappings { get; set; } = new List<ColumnMapping>();
+    }
+
+    // A column of the imported file and the schema field it goes into (none: left out).
+    public class ColumnMapping
+    {
+        public string Column { get; set; }
+        public string Field { get; set; }
+    }
+
+    // Comma-separated values with a header row; a quoted value may hold commas, quotes ("") and line breaks.
+    public static class CsvReader
+    {
+        public static List<List<string>> Read(System.IO.TextReader reader)
+        {
+            var rows = new List<List<string>>();
+            var row = new List<string>();
+            var value = new System.Text.StringBuilder();
+            var quoted = false;
+            int c;
+            while ((c = reader.Read()) >= 0)
+            {
+                var ch = (char)c;
+                if (quoted)
+                {
+                    if (ch == '"' && reader.Peek() == '"')
+                    {
+                        value.Append((char)reader.Read());
+                    }
+                    else if (ch == '"')
+                    {
+                        quoted = false;
+                    }
+                    else
+                    {
+                        value.Append(ch);
+                    }
+                }
+                else if (ch == '"')
+                {
+                    quoted = true;
+                }
+                else if (ch == ',')
+                {
+                    row.Add(value.ToString());
+                    value.Clear();
+                }
+                else if (ch == '\n' || ch == '\r')
+                {
+                    if (ch == '\r' && reader.Peek() == '\n')
+                    {
+                        reader.Read();
+                    }
+                    row.Add(value.ToString());
+                    value.Clear();
+                    rows.Add(row);
+                    row = new List<string>();
+                }
+                else
+                {
+                    value.Append(ch);
+                }
+            }
+            if (value.Length > 0 || row.Count > 0)
+            {
+                row.Add(value.ToString());
+                rows.Add(row);
+            }
+            return rows.Where(r => r.Any(v => v.Length > 0)).ToList();
+        }
+
+        // The header's columns mapped to the schema's fields of the same name (ignoring case).
+        public static List<ColumnMapping> Map(IEnumerable<string> header, IEnumerable<string> fields)
+        {
+            return header.Select(h => new ColumnMapping { Column = h, Field = fields.FirstOrDefault(f => string.Equals(f, h.Trim(), StringComparison.OrdinalIgnoreCase)) }).ToList();
+        }
     }
 }
 

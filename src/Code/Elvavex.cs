@@ -422,12 +422,12 @@ namespace Elvavex.Helpers
             return virtualPath;
         }
 
-        static string Render(ControllerContext context, string viewPath, object model)
+        public static string Render(ControllerContext context, string viewPath, object model, ViewDataDictionary viewData = null)
         {
             var result = ViewEngines.Engines.FindPartialView(context, viewPath);
             using (var writer = new StringWriter())
             {
-                result.View.Render(new ViewContext(context, result.View, new ViewDataDictionary(model), new TempDataDictionary(), writer), writer);
+                result.View.Render(new ViewContext(context, result.View, new ViewDataDictionary(viewData ?? new ViewDataDictionary()) { Model = model }, new TempDataDictionary(), writer), writer);
                 return writer.ToString();
             }
         }

@@ -24,6 +24,7 @@ namespace Telnoren.CMS.Sites.Models
         public Dictionary<string, string> Labels { get; set; } = new Dictionary<string, string>();
         public List<Page> Pages { get; set; } = new List<Page>();
         public List<MenuItem> Menu { get; set; } = new List<MenuItem>();
+        public List<Elvavex.Reports.Models.ReportDefinition> Reports { get; set; } = new List<Elvavex.Reports.Models.ReportDefinition>();
 
         public string FullName
         {

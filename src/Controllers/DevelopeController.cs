@@ -7,7 +7,7 @@ using Telnoren;
 
 namespace Develope.Controllers
 {
-    public class DevelopeController : Controller
+    public partial class DevelopeController : Controller
     {
         // The icon catalogue: one row per predefined icon, with its default and its green image.
         public ActionResult IconImages()

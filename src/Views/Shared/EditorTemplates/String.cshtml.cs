@@ -19,9 +19,19 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 
 namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 {
-    // Whole numbers: a text box, as MVC would otherwise write one without its row.
+    // Whole numbers, passwords and e-mail addresses: a text box, as MVC would otherwise write one without its row.
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Int32.cshtml")]
     public class Int32_view : String_view
+    {
+    }
+
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Password.cshtml")]
+    public class Password_view : String_view
+    {
+    }
+
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/EmailAddress.cshtml")]
+    public class EmailAddress_view : String_view
     {
     }
 }

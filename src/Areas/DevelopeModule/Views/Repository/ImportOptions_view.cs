@@ -75,3 +75,12 @@ WriteLiteral("\t\t            ");
     }
 }
 #pragma warning restore 1591
+
+namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.Repository
+{
+    // The same import options, found from the ElvavexModule's content import.
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Areas/ElvavexModule/Views/Repository/_ImportOptions.cshtml")]
+    public class ImportOptions_view : Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.Repository.ImportOptions_view
+    {
+    }
+}
