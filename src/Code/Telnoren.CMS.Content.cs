@@ -29,7 +29,7 @@ namespace Telnoren.CMS.Content.Models
 
         public static Repository Load(string name)
         {
-            if (string.IsNullOrEmpty(name) || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.Contains(".."))
+            if (!DataStore.IsName(name))
             {
                 return null;
             }

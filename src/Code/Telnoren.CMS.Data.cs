@@ -30,6 +30,12 @@ namespace Telnoren.CMS.Common
             return Path.Combine(new[] { Root }.Concat(parts).ToArray());
         }
 
+        // A name that can stand as a file or folder name in the data folder.
+        public static bool IsName(string name)
+        {
+            return !string.IsNullOrEmpty(name) && name.IndexOfAny(Path.GetInvalidFileNameChars()) < 0 && !name.Contains("..");
+        }
+
         public static T Read<T>(string path) where T : class
         {
             return File.Exists(path) ? JsonConvert.DeserializeObject<T>(File.ReadAllText(path), Settings) : null;

@@ -51,6 +51,17 @@ namespace Telnoren.CMS.Sites.Models
             }
         }
 
+        // The current site, for the screens that need one: a 404 when the request names none.
+        public static Site RequireCurrent()
+        {
+            var site = Current;
+            if (site == null)
+            {
+                throw new HttpException(404, "Site not found.");
+            }
+            return site;
+        }
+
         public static IEnumerable<Site> All()
         {
             return DataStore.Names("Sites").Select(Load).Where(s => s != null);
@@ -58,7 +69,7 @@ namespace Telnoren.CMS.Sites.Models
 
         public static Site Load(string name)
         {
-            if (string.IsNullOrEmpty(name) || name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0 || name.Contains(".."))
+            if (!DataStore.IsName(name))
             {
                 return null;
             }
@@ -158,7 +169,7 @@ namespace Telnoren.CMS.Membership.Models
 
         public static Membership Load(string name)
         {
-            if (string.IsNullOrEmpty(name) || name.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0 || name.Contains(".."))
+            if (!DataStore.IsName(name))
             {
                 return null;
             }

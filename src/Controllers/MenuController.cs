@@ -12,26 +12,16 @@ namespace Elvavex.Controllers
     // The items of the site's menu: a URL, an existing page, or a new page.
     public class MenuController : Controller
     {
-        static Site CurrentSite()
-        {
-            var site = Site.Current;
-            if (site == null)
-            {
-                throw new HttpException(404, "Site not found.");
-            }
-            return site;
-        }
-
         public ActionResult Create()
         {
-            ViewBag.Pages = CurrentSite().Pages;
+            ViewBag.Pages = Site.RequireCurrent().Pages;
             return View(new CreateMenuModel { Type = MenuItemType.Url });
         }
 
         [HttpPost]
         public ActionResult Create(CreateMenuModel model)
         {
-            var site = CurrentSite();
+            var site = Site.RequireCurrent();
             if (model.Type == MenuItemType.Page && site.Pages.All(p => p.UUID != model.PageUUID))
             {
                 ModelState.AddModelError("PageUUID", "Choose a page.".Localize());
@@ -73,7 +63,7 @@ namespace Elvavex.Controllers
         [HttpPost]
         public ActionResult GetNewPageName(string title)
         {
-            var site = CurrentSite();
+            var site = Site.RequireCurrent();
             var name = NewPageName(title, site.Pages.Select(p => p.Name));
             return Json(string.IsNullOrEmpty(name)
                 ? (object)new { Success = false, Model = "", Message = "Enter the title first.".Localize() }

@@ -15,19 +15,9 @@ namespace Develope.Controllers
     // The modules placed on the current site's pages.
     public class ModulesController : Controller
     {
-        static Site CurrentSite()
-        {
-            var site = Site.Current;
-            if (site == null)
-            {
-                throw new HttpException(404, "Site not found.");
-            }
-            return site;
-        }
-
         public ActionResult Index(string search)
         {
-            var modules = CurrentSite().Pages.SelectMany(p => p.Positions.Select(m => new SiteModule { Key = m.Config.ModuleKey, Type = m.Module, Page = p.Name, Title = p.Title }));
+            var modules = Site.RequireCurrent().Pages.SelectMany(p => p.Positions.Select(m => new SiteModule { Key = m.Config.ModuleKey, Type = m.Module, Page = p.Name, Title = p.Title }));
             if (!string.IsNullOrEmpty(search))
             {
                 modules = modules.Where(m => new[] { m.Key, m.Type, m.Page, m.Title }.Any(v => v != null && v.IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0));
@@ -38,7 +28,7 @@ namespace Develope.Controllers
         [HttpPost]
         public ActionResult Delete(string[] select)
         {
-            var site = CurrentSite();
+            var site = Site.RequireCurrent();
             foreach (var page in site.Pages)
             {
                 page.Positions.RemoveAll(p => (select ?? new string[0]).Contains(p.Config.ModuleKey));
@@ -51,7 +41,7 @@ namespace Develope.Controllers
         [HttpPost]
         public ActionResult Export(string[] select)
         {
-            var modules = CurrentSite().Pages.SelectMany(p => p.Positions).Where(p => (select ?? new string[0]).Contains(p.Config.ModuleKey)).ToList();
+            var modules = Site.RequireCurrent().Pages.SelectMany(p => p.Positions).Where(p => (select ?? new string[0]).Contains(p.Config.ModuleKey)).ToList();
             var json = JsonConvert.SerializeObject(modules, Formatting.Indented, DataStore.Settings);
             return File(Encoding.UTF8.GetBytes(json), "application/json", "modules.json");
         }
@@ -71,14 +61,14 @@ namespace Develope.Controllers
 
         public ActionResult ModuleConfigEdit(string pageUUID, string positionId)
         {
-            return View(Position(CurrentSite(), pageUUID, positionId).Config);
+            return View(Position(Site.RequireCurrent(), pageUUID, positionId).Config);
         }
 
         // Stores the posted config of the module; the module shows it from then on.
         [HttpPost, ValidateInput(false)]
         public ActionResult ModuleConfigEdit(string pageUUID, string positionId, FormCollection form)
         {
-            var site = CurrentSite();
+            var site = Site.RequireCurrent();
             var config = Position(site, pageUUID, positionId).Config;
             var type = config.GetType();
             ModelBinders.Binders.GetBinder(type).BindModel(ControllerContext, new ModelBindingContext

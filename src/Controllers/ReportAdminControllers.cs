@@ -10,32 +10,22 @@ namespace Elvavex.Controllers
     // The site's report definitions.
     public class ReportAdminController : Controller
     {
-        static Site CurrentSite()
-        {
-            var site = Site.Current;
-            if (site == null)
-            {
-                throw new HttpException(404, "Site not found.");
-            }
-            return site;
-        }
-
         public ActionResult Index(string search)
         {
-            var reports = CurrentSite().Reports.Where(r => string.IsNullOrEmpty(search) || (r.Name ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
+            var reports = Site.RequireCurrent().Reports.Where(r => string.IsNullOrEmpty(search) || (r.Name ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
             return View(new ReportsModel { Reports = reports.ToList() });
         }
 
         // A new report opens the report form, which stands in the DevelopeModule area.
         public ActionResult Create()
         {
-            return RedirectToAction("Edit", "ReportAdmin", new { area = "DevelopeModule", siteName = CurrentSite().Name, @return = Request.QueryString["return"] });
+            return RedirectToAction("Edit", "ReportAdmin", new { area = "DevelopeModule", siteName = Site.RequireCurrent().Name, @return = Request.QueryString["return"] });
         }
 
         [HttpPost]
         public ActionResult Delete(string[] select)
         {
-            var site = CurrentSite();
+            var site = Site.RequireCurrent();
             site.Reports.RemoveAll(r => (select ?? new string[0]).Contains(r.Name));
             site.Save();
             return Json(new { Success = true });

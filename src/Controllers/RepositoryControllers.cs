@@ -87,17 +87,6 @@ namespace Elvavex.Controllers
     [ValidateInput(false)]
     public class RepositoryController : Controller
     {
-        static TextFolder Folder(string repositoryName, string folderName)
-        {
-            var repository = Repository.Load(repositoryName);
-            var folder = repository == null ? null : repository.GetFolder(folderName);
-            if (folder == null)
-            {
-                throw new HttpException(404, "Folder not found.");
-            }
-            return folder;
-        }
-
         static List<List<string>> Rows(HttpPostedFileBase file)
         {
             using (var reader = new StreamReader(file.InputStream))
@@ -115,7 +104,7 @@ namespace Elvavex.Controllers
         [HttpPost]
         public ActionResult CheckImportFile(ContentImportModel model)
         {
-            var folder = Folder(model.RepositoryName, model.FolderName);
+            var folder = TextContentController.Folder(model.RepositoryName, model.FolderName);
             var rows = model.File == null ? new List<List<string>>() : Rows(model.File);
             object answer;
             if (rows.Count == 0)
@@ -136,7 +125,7 @@ namespace Elvavex.Controllers
         [HttpPost, ActionName("ContentImport")]
         public ActionResult ContentImportPost(ContentImportModel model)
         {
-            var folder = Folder(model.RepositoryName, model.FolderName);
+            var folder = TextContentController.Folder(model.RepositoryName, model.FolderName);
             var rows = model.File == null ? new List<List<string>>() : Rows(model.File);
             var mappings = model.Mappings.Where(m => !string.IsNullOrEmpty(m.Field)).ToList();
             if (rows.Count == 0 || mappings.Count == 0)

@@ -20,7 +20,8 @@ namespace Elvavex.Controllers
     [ValidateInput(false)]
     public class TextContentController : Controller
     {
-        TextFolder Folder(string repositoryName, string folderName)
+        // The folder of the repository, or a 404.
+        internal static TextFolder Folder(string repositoryName, string folderName)
         {
             var repository = Repository.Load(repositoryName);
             var folder = repository == null ? null : repository.GetFolder(folderName);
