@@ -9,13 +9,13 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.WebPages;
 
-namespace RazorGenerator.Mvc
+namespace Stubs.PrecompiledViews
 {
-    public class PrecompiledMvcEngine : VirtualPathProviderViewEngine, IVirtualPathFactory
+    public class PrecompiledViewEngine : VirtualPathProviderViewEngine, IVirtualPathFactory
     {
         readonly Dictionary<string, Type> views;
 
-        public PrecompiledMvcEngine(Assembly assembly)
+        public PrecompiledViewEngine(Assembly assembly)
         {
             views = assembly.GetTypes()
                 .Where(t => typeof(WebPageRenderingBase).IsAssignableFrom(t) && !t.IsAbstract)

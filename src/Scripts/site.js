@@ -57,6 +57,8 @@
     $.fn.checkableTable = function () {
         return this.each(function () {
             var $table = $(this);
+            if ($table.data('checkable')) { return; }
+            $table.data('checkable', true);
             $table.on('change', 'input.select, input.select-all', function () {
                 if ($(this).hasClass('select-all')) { $table.find('input.select').prop('checked', this.checked); }
                 $table.find('input.select').each(function () {
@@ -166,6 +168,7 @@
         });
         $(document).on('click', function () { $('.j_DropDownContent').addClass('hide'); });
 
+        $('table.datagrid').checkableTable();
         updateCommands();
     });
 })(jQuery);

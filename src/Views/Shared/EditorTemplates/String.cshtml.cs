@@ -19,7 +19,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 
 namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 {
-    // Whole numbers, passwords and e-mail addresses: a text box, as MVC would otherwise write one without its row.
+    // Numbers, dates, passwords and e-mail addresses: a text box, as MVC would otherwise write one without its row.
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Int32.cshtml")]
     public class Int32_view : String_view
     {
@@ -32,6 +32,16 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
 
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/EmailAddress.cshtml")]
     public class EmailAddress_view : String_view
+    {
+    }
+
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Decimal.cshtml")]
+    public class Decimal_view : String_view
+    {
+    }
+
+    [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/DateTime.cshtml")]
+    public class DateTime_view : String_view
     {
     }
 }
