@@ -62,6 +62,19 @@ namespace Develope.Helpers
             }
         }
 
+        // Binds the posted values (under the prefix) into an existing object, as its own type.
+        public static void BindInto(ControllerContext controllerContext, object model, string prefix, ModelStateDictionary modelState, IValueProvider valueProvider)
+        {
+            var type = model.GetType();
+            ModelBinders.Binders.GetBinder(type).BindModel(controllerContext, new ModelBindingContext
+            {
+                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(() => model, type),
+                ModelName = prefix,
+                ModelState = modelState,
+                ValueProvider = valueProvider
+            });
+        }
+
         static string Save(HttpPostedFileBase file)
         {
             return MediaStore.For(Site.Current.GetRepository()).Save("Modules", System.IO.Path.GetFileName(file.FileName), file.InputStream).Url;

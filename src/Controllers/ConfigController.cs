@@ -34,13 +34,7 @@ namespace Develope.Controllers
                 return HttpNotFound();
             }
             var config = (ConfigBase)(ConfigBase.Load(uuid) ?? Activator.CreateInstance(type));
-            ModelBinders.Binders.GetBinder(type).BindModel(ControllerContext, new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(() => config, type),
-                ModelName = "Config",
-                ModelState = ModelState,
-                ValueProvider = ValueProvider
-            });
+            Develope.Helpers.DevelopeModelBinder.BindInto(ControllerContext, config, "Config", ModelState, ValueProvider);
             if (config.GetType() != type || !ModelState.IsValid)
             {
                 return Json(new { Success = false, Messages = new[] { "Invalid config." } });

@@ -70,13 +70,7 @@ namespace Develope.Controllers
         {
             var site = Site.RequireCurrent();
             var config = Position(site, pageUUID, positionId).Config;
-            var type = config.GetType();
-            ModelBinders.Binders.GetBinder(type).BindModel(ControllerContext, new ModelBindingContext
-            {
-                ModelMetadata = ModelMetadataProviders.Current.GetMetadataForType(() => config, type),
-                ModelState = ModelState,
-                ValueProvider = ValueProvider
-            });
+            Develope.Helpers.DevelopeModelBinder.BindInto(ControllerContext, config, null, ModelState, ValueProvider);
             if (!ModelState.IsValid)
             {
                 return Json(new { Success = false, Messages = ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage) });

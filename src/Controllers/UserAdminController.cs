@@ -12,6 +12,14 @@ namespace Develope.Controllers
 {
     public class UserAdminController : Controller
     {
+        // The messages folder of the current site's repository (the first site's when none is named).
+        internal static TextFolder MessageFolder()
+        {
+            var site = Site.Current ?? Site.All().FirstOrDefault();
+            var repository = site == null ? null : site.GetRepository();
+            return repository == null ? null : repository.Folders.FirstOrDefault(f => f.SchemaName == "Message");
+        }
+
         static StatsModel Stats()
         {
             return new StatsModel { GoogleStatsId = SystemConfig.Current.GoogleStatsId };
@@ -46,9 +54,7 @@ namespace Develope.Controllers
         [ChildActionOnly]
         public ActionResult DashboardContentsModule()
         {
-            var site = Site.Current ?? Site.All().FirstOrDefault();
-            var repository = site == null ? null : site.GetRepository();
-            var folder = repository == null ? null : repository.Folders.FirstOrDefault(f => f.SchemaName == "Message");
+            var folder = MessageFolder();
             if (folder == null)
             {
                 return new EmptyResult();
@@ -58,7 +64,7 @@ namespace Develope.Controllers
                 { "Subject", new Column { Name = "Subject", Label = "Předmět".Localize() } },
                 { "UtcCreationDate", new Column { Name = "UtcCreationDate", Label = "Datum".Localize() } }
             };
-            ViewBag.DetailUrl = "/DevelopeModule/Message/MessageText?siteName=" + Url.Encode(site.Name) + "&UUID={UUID}";
+            ViewBag.DetailUrl = "/DevelopeModule/Message/MessageText?siteName=" + Url.Encode((Site.Current ?? Site.All().First()).Name) + "&UUID={UUID}";
             ViewBag.AllItemsUrl = "";
             ViewBag.Class = "dashboard-module messages";
             ViewBag.ModuleTitle = "Zprávy".Localize();
@@ -71,10 +77,8 @@ namespace Develope.Controllers
         // A message of the site's repository, shown whole.
         public ActionResult MessageText(string uuid)
         {
-            var site = Site.Current ?? Site.All().FirstOrDefault();
-            var repository = site == null ? null : site.GetRepository();
-            var content = repository == null ? null : repository.Folders.Where(f => f.SchemaName == "Message")
-                .Select(f => Telnoren.CMS.Content.Services.ContentStore.For(repository).Get(f, uuid)).FirstOrDefault(c => c != null);
+            var folder = UserAdminController.MessageFolder();
+            var content = folder == null ? null : Telnoren.CMS.Content.Services.ContentStore.For(folder.Repository).Get(folder, uuid);
             if (content == null)
             {
                 return HttpNotFound();
