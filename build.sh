@@ -5,7 +5,7 @@ root=$(cd "$(dirname "$0")" && pwd)
 cd "$root"
 [ -d node_modules ] || npm ci --no-audit --no-fund
 lib=src/Scripts/lib
-mkdir -p "$lib" src/Scripts/html5uploader
+mkdir -p "$lib" src/Scripts/html5uploader src/Scripts/images
 cp node_modules/jquery/dist/jquery.min.js \
    node_modules/jquery-ui-dist/jquery-ui.min.js node_modules/jquery-ui-dist/jquery-ui.min.css \
    node_modules/jquery-validation/dist/jquery.validate.min.js \
@@ -19,4 +19,7 @@ cp node_modules/jquery/dist/jquery.min.js \
    node_modules/bootstrap-filestyle/src/bootstrap-filestyle.min.js \
    node_modules/lightbox2/dist/js/lightbox.min.js node_modules/lightbox2/dist/css/lightbox.min.css "$lib/"
 cp -r node_modules/blueimp-file-upload/js/. src/Scripts/html5uploader/
+# The stylesheets' own images, where they look for them.
+cp -r node_modules/jquery-ui-dist/images "$lib/"
+cp node_modules/lightbox2/dist/images/* src/Scripts/images/
 dotnet build src/Web.csproj -nologo -v q

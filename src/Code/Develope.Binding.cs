@@ -77,7 +77,7 @@ namespace Develope.Helpers
 
         static string Save(HttpPostedFileBase file)
         {
-            return MediaStore.For(Site.Current.GetRepository()).Save("Modules", System.IO.Path.GetFileName(file.FileName), file.InputStream).Url;
+            return MediaStore.For(Site.Current.GetRepository()).Save("Modules", System.IO.Path.GetFileName(file.FileName), file.InputStream, true).Url;
         }
     }
 }

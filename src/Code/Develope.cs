@@ -59,6 +59,7 @@ namespace Develope.Models.Contents
         public string ParentUUID { get; set; }
         public string PageName { get; set; }
         public string Url { get; set; }
+        public string Target { get; set; }
     }
 
     // An item of a list that the ListOfDevelopeObjects editor edits; derived classes add its fields.
@@ -335,9 +336,10 @@ namespace Develope.Models
             return GetItems(ParentTree == null ? null : ParentTree.UUID, false);
         }
 
+        // The items under the parent; the module's own list (not children) under a shown branch is empty, as the branch is written with its children.
         public IEnumerable<Tree> GetItems(string parentUUID, bool children)
         {
-            return AllItems.Where(t => string.Equals(t.ParentUUID ?? "", parentUUID ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
+            return !children && parentUUID != null ? new List<Tree>() : AllItems.Where(t => string.Equals(t.ParentUUID ?? "", parentUUID ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
         }
 
         public bool IsCurrent(Tree item)

@@ -347,10 +347,16 @@ namespace Telnoren.CMS.Content.Services
             };
         }
 
-        public MediaContent Save(string folderName, string fileName, Stream data)
+        // A file of the same name is replaced, unless a free name is asked for (a content's or a config's field): then "name-1.ext", "name-2.ext", …
+        public MediaContent Save(string folderName, string fileName, Stream data, bool freeName = false)
         {
             Directory.CreateDirectory(PathOf(folderName));
-            var target = PathOf(folderName, Path.GetFileName(fileName));
+            var name = Path.GetFileName(fileName);
+            var target = PathOf(folderName, name);
+            for (var i = 1; freeName && File.Exists(target); i++)
+            {
+                target = PathOf(folderName, Path.GetFileNameWithoutExtension(name) + "-" + i + Path.GetExtension(name));
+            }
             using (var file = File.Create(target))
             {
                 data.CopyTo(file);

@@ -4,7 +4,6 @@ using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Web;
-using System.Web.Hosting;
 using Newtonsoft.Json;
 
 namespace Telnoren.CMS.Common
@@ -21,7 +20,8 @@ namespace Telnoren.CMS.Common
                 {
                     path = "~/App_Data";
                 }
-                return path.StartsWith("~") ? HostingEnvironment.MapPath(path) : path;
+                // Under the application's folder, also outside a request (a background task), where MapPath answers null under Mono.
+                return path.StartsWith("~") ? Path.Combine(HttpRuntime.AppDomainAppPath, path.TrimStart('~', '/')) : path;
             }
         }
 

@@ -113,8 +113,10 @@ namespace Telnoren.CMS.Sites.Models
         public List<PagePosition> Positions { get; set; } = new List<PagePosition>();
     }
 
+    // An item of the site's menu, shown by the tree module whose ModuleKey its ConfigKey names.
     public class MenuItem
     {
+        public string ConfigKey { get; set; }
         public string Title { get; set; }
         public int Sequence { get; set; }
         public bool Published { get; set; }

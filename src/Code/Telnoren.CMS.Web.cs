@@ -27,7 +27,7 @@ namespace Telnoren
         public static IHtmlString IconImage(this HtmlHelper html, string iconName, string title = null)
         {
             return new HtmlString(string.Format("<img src=\"/Images/invis.gif\" class=\"icon {0}\"{1} />", HttpUtility.HtmlAttributeEncode(iconName),
-                title == null ? "" : " title=\"" + HttpUtility.HtmlAttributeEncode(title) + "\""));
+                " title=\"" + HttpUtility.HtmlAttributeEncode(title ?? iconName) + "\""));
         }
     }
 }

@@ -280,14 +280,14 @@ namespace Telnoren.Web.Script.Serialization
 {
     public static class JsonHelper
     {
-        // JSON with dates as "\/Date(ms)\/", as the list editors' scripts read them.
+        // JSON with dates as "\/Date(ms)\/", as the list editors' scripts read them, and app-relative addresses ("~/…") as the browser loads them.
         public static string ToJSON(this object value)
         {
             return JsonConvert.SerializeObject(value, new JsonSerializerSettings
             {
                 DateFormatHandling = DateFormatHandling.MicrosoftDateFormat,
                 ReferenceLoopHandling = ReferenceLoopHandling.Ignore
-            });
+            }).Replace("\"~/", "\"" + (HttpRuntime.AppDomainAppVirtualPath ?? "").TrimEnd('/') + "/");
         }
     }
 }

@@ -12,10 +12,10 @@ namespace Elvavex.Controllers
     // The items of the site's menu: a URL, an existing page, or a new page.
     public class MenuController : Controller
     {
-        public ActionResult Create()
+        public ActionResult Create(string configKey)
         {
             ViewBag.Pages = Site.RequireCurrent().Pages;
-            return View(new CreateMenuModel { Type = MenuItemType.Url });
+            return View(new CreateMenuModel { Type = MenuItemType.Url, ConfigKey = configKey });
         }
 
         [HttpPost]
@@ -34,7 +34,7 @@ namespace Elvavex.Controllers
             {
                 return Json(new { Success = false, Messages = ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage) });
             }
-            var item = new MenuItem { Title = model.Title, Sequence = model.Sequence, Published = model.Published, Target = model.Target };
+            var item = new MenuItem { ConfigKey = model.ConfigKey, Title = model.Title, Sequence = model.Sequence, Published = model.Published, Target = model.Target };
             if (model.Type == MenuItemType.Url)
             {
                 item.Url = model.Url;

@@ -102,6 +102,15 @@ namespace Develope.Controllers
                 Title = l.Title,
                 Url = string.IsNullOrEmpty(l.File) ? l.Url : VirtualPathUtility.ToAbsolute(l.File)
             }));
+            // Then the site's published menu items for this module, in Sequence order: an address, or a page.
+            model.AllItems.AddRange(Site.Current.Menu.Where(m => m.Published && m.ConfigKey == config.ModuleKey).OrderBy(m => m.Sequence).Select((m, i) => new Tree
+            {
+                UUID = "menu-" + i,
+                Title = m.Title,
+                PageName = Site.Current.Pages.Where(p => p.UUID == m.PageUUID).Select(p => p.Name).FirstOrDefault(),
+                Url = m.PageUUID == null ? m.Url : null,
+                Target = m.Target
+            }));
             if (config.ItemType == TreeItemType.Tree)
             {
                 var item = model.AllItems.FirstOrDefault(model.IsCurrent);

@@ -32,7 +32,7 @@ namespace Elvavex.Controllers
             return folder;
         }
 
-        ActionResult Form(TextFolder folder, TextContent content)
+        ActionResult Form(TextFolder folder, TextContent content, string viewName = null)
         {
             var schema = folder.GetSchema();
             ViewData["Schema"] = schema;
@@ -42,7 +42,7 @@ namespace Elvavex.Controllers
             var page = site == null ? null : site.Pages.FirstOrDefault(p => p.UUID == Request.QueryString["pageUUID"]);
             var position = page == null ? null : page.Positions.FirstOrDefault(p => p.Id == Request.QueryString["positionId"]);
             ViewBag.Config = position == null ? null : position.Config as Elvavex.Cms.Config.IConfig;
-            return View(new ElvavexContentWrapper
+            return View(viewName, new ElvavexContentWrapper
             {
                 RepositoryName = folder.Repository.Name,
                 SchemaName = schema.Name,
@@ -61,7 +61,7 @@ namespace Elvavex.Controllers
                 var file = Request.Files[column.Name];
                 if (file != null && file.ContentLength > 0)
                 {
-                    content[column.Name] = MediaStore.For(folder.Repository).Save(folder.FullName, file.FileName, file.InputStream).Url;
+                    content[column.Name] = MediaStore.For(folder.Repository).Save(folder.FullName, file.FileName, file.InputStream, true).Url;
                 }
                 else if (Request.Form[column.Name] != null || (content[column.Name] == null && Request.QueryString[column.Name] != null))
                 {
@@ -80,9 +80,16 @@ namespace Elvavex.Controllers
             return Json(new { Success = true, RedirectUrl = Url.IsLocalUrl(redirectUrl) ? redirectUrl : "" });
         }
 
+        // A new content starts from the values the request names for its fields (as PageName from the page-content link).
         public ActionResult Create(string repositoryName, string folderName)
         {
-            return Form(Folder(repositoryName, folderName), new TextContent { Published = true });
+            var folder = Folder(repositoryName, folderName);
+            var content = new TextContent { Published = true };
+            foreach (var column in folder.GetSchema().Columns.Where(c => Request.QueryString[c.Name] != null))
+            {
+                content[column.Name] = Request.QueryString[column.Name];
+            }
+            return Form(folder, content);
         }
 
         [HttpPost, ActionName("Create")]
@@ -118,7 +125,7 @@ namespace Elvavex.Controllers
             }
             if (!Bind(folder, content))
             {
-                return Form(folder, content);
+                return Form(folder, content, "Edit");
             }
             store.Save(folder, content, User.Identity.Name);
             return Saved(reloadPage == "true" && Request.UrlReferrer != null ? Request.UrlReferrer.PathAndQuery : Request.QueryString["return"]);

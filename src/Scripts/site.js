@@ -126,10 +126,13 @@
     $(function () {
         $('.content form').each(function () { window.leaveConfirm.watch(this); });
 
-        // data-ajaxform: posts the page's form to the link's address (or the form's own), then goes where the answer says.
+        // data-ajaxform: posts the link's own form (else the page's) to the link's address (or the form's own), then goes where the answer says.
         $(document).on('click', 'a[data-ajaxform]', function () {
-            var $form = $('.content form').first();
+            var $form = $(this).closest('form');
+            if (!$form.length) { $form = $('.content form').first(); }
             if (!$form.length) { return false; }
+            // The rules are read again: scripts (knockout) may have redrawn the form's fields since the page loaded.
+            if ($.validator && $.validator.unobtrusive) { $form.removeData('validator').removeData('unobtrusiveValidation'); $.validator.unobtrusive.parse($form); }
             if ($.fn.valid && !$form.valid()) { return false; }
             window.loading.show();
             $.ajax({
@@ -170,6 +173,12 @@
 
         $('table.datagrid').checkableTable();
         updateCommands();
+
+        // The administrator's edit marks (front pages): each marked block gets a small link to its editor, which comes back to the page.
+        $('[data-edit-config], [data-edit-content]').each(function () {
+            var url = $(this).attr('data-edit-config') || $(this).attr('data-edit-content');
+            $('<a class="edit-mark">Edit</a>').attr('href', url + '&return=' + encodeURIComponent(window.location.pathname + window.location.search)).prependTo(this);
+        });
     });
 })(jQuery);
 

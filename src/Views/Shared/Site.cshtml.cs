@@ -1,11 +1,12 @@
 namespace Telnoren.Views.Precompiled.Views.Shared
 {
     using System;
+    using System.Linq;
     using System.Web.Mvc;
     using System.Web.Mvc.Html;
     using Telnoren.Globalization;
 
-    // The admin layout: quick links, the admin menu (the item ViewBag.SelectedMenu names is selected), the page's panel and body.
+    // The admin layout: quick links, the admin menu (each link keeps the current site, else the first one; the item ViewBag.SelectedMenu names is selected), the page's panel and body.
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/Site.cshtml")]
     public class Site_view : System.Web.Mvc.WebViewPage<dynamic>
     {
@@ -21,8 +22,8 @@ namespace Telnoren.Views.Precompiled.Views.Shared
 
         public override void Execute()
         {
-            var siteName = ViewContext.HttpContext.Request.QueryString["siteName"];
-            var site = Telnoren.CMS.Sites.Models.Site.Current;
+            var site = Telnoren.CMS.Sites.Models.Site.Current ?? Telnoren.CMS.Sites.Models.Site.All().FirstOrDefault();
+            var siteName = site == null ? null : site.Name;
             var repositoryName = ViewContext.HttpContext.Request.QueryString["repositoryName"] ?? (site == null ? null : site.Repository);
             WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n");
             Write(Html.Partial("~/Views/Shared/_Head.cshtml"));
@@ -36,7 +37,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared
             {
                 var query = "?siteName=" + Url.Encode(siteName ?? "") + (repositoryName == null ? "" : "&repositoryName=" + Url.Encode(repositoryName));
                 WriteLiteral("<li id=\"" + item[0] + "\"" + (item[0] == (string)ViewBag.SelectedMenu ? " class=\"selected\"" : "") + "><a href=\"");
-                Write(item[1] + (item[1] == "/admin" ? "" : query));
+                Write(item[1] + query);
                 WriteLiteral("\">");
                 Write(item[2].Localize());
                 WriteLiteral("</a></li>\r\n");

@@ -306,8 +306,8 @@ WriteLiteral(">\r\n\tvar debugListOfObjects;\r\n\r\n    $(function () {\r\n    \
 "lName);\r\n                  editor.val(value);\r\n                }\r\n             " +
 "   \r\n                \r\n                // filestyle init\r\n                if (a" +
 "llBindings().fileEditor) {\r\n                  editor.filestyle();\r\n           " +
-"       editor.parents(\'td:first\').find(\'input[type=text]\').val(bindingContext." +
-"$data[propName]);\r\n                }\r\n                \r\n                // valida" +
+"       editor.parents(\'td:first\').find(\'input[type=text]\').val(ko.utils.unwrapObservable(bindingContext." +
+"$data[propName]));\r\n                }\r\n                \r\n                // valida" +
 "tion message\r\n                $(element).parent().find(\'span[data-valmsg-for]\'" +
 ").attr(\'data-valmsg-for\',propFullName);\r\n                \r\n                // hi" +
 "de label\r\n                if (allBindings().hideLabel)\r\n                  $(e" +

@@ -79,6 +79,7 @@ WriteLiteral("            ");
             
             #line 18 "..\..\Areas\DevelopeModule\Views\Debug\DebugSql.cshtml"
        Write(Html.TextAreaFor(m => Model.Sql, new {cols = 200, rows= 15}));
+       Write(Html.ValidationMessageFor(m => Model.Sql));
 
             
             #line default

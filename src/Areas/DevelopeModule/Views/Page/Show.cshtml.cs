@@ -13,7 +13,7 @@ namespace Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.Page
             Layout = "~/Areas/DevelopeModule/Views/Shared/Front.cshtml";
             WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n<meta charset=\"utf-8\" />\r\n");
             Write(Html.Partial("RenderHead", new Develope.Controllers.DevelopeRenderHeadModel { RenderSeo = true, RenderStyles = true, Page = Model }));
-            WriteLiteral("<link rel=\"stylesheet\" href=\"/Scripts/lib/lightbox.min.css\" />\r\n<script src=\"/Scripts/lib/jquery.min.js\"></script>\r\n<script src=\"/Scripts/lib/lightbox.min.js\"></script>\r\n</head>\r\n<body>\r\n");
+            WriteLiteral("<link rel=\"stylesheet\" href=\"/Scripts/lib/lightbox.min.css\" />\r\n<script src=\"/Scripts/lib/jquery.min.js\"></script>\r\n<script src=\"/Scripts/lib/lightbox.min.js\"></script>\r\n<script src=\"/Scripts/site.js\"></script>\r\n</head>\r\n<body>\r\n");
             foreach (var position in Model.Positions)
             {
                 var module = Develope.SiteModules.SiteModuleTypes.Get(position.Module);

@@ -103,6 +103,7 @@ WriteAttribute("href", Tuple.Create(" href=\"", 487), Tuple.Create("\"", 528)
             #line hidden
 , 494), false)
 );
+WriteAttribute("target", Tuple.Create(" target=\"", 0), Tuple.Create("\"", 0), Tuple.Create(Tuple.Create("", 0), Tuple.Create<System.Object, System.Int32>(Model.Target, 0), false));
 
 WriteLiteral(" >");
 

@@ -24,7 +24,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
                 return url;
             }
             Uri uri;
-            if (Uri.TryCreate(url, UriKind.Absolute, out uri)) {
+            if ((!url.StartsWith("/") || url.StartsWith("//")) && Uri.TryCreate(url, UriKind.Absolute, out uri)) {
                 return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) ? url : string.Empty;
             }
             int colon = url.IndexOf(':');
