@@ -34,6 +34,8 @@ namespace Tests
             Assert.Contains("/DevelopeModule/config/systemconfig", without);
             Assert.DoesNotContain("id=\"stats1\"", without);
             Assert.Contains("id=\"link-stats\" class=\"selected\"", without);
+            Assert.Contains("href=\"/ElvavexModule/MediaContent/Index?siteName=Main&amp;repositoryName=Main\"", without);
+            Assert.Contains("href=\"/admin?siteName=Main&amp;repositoryName=Main\"", SiteClient.GetText("/admin?siteName=Main"));
             SetStatsId("UA-1");
             Assert.Contains("id=\"stats1\"", SiteClient.GetText("/DevelopeModule/UserAdmin/Stats"));
             Assert.Contains("id=\"stats1\"", SiteClient.GetText("/admin"));

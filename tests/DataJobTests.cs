@@ -35,6 +35,8 @@ namespace Tests
             Assert.Contains("class=\"datagrid\"", contents);
             Assert.Contains("value=\"m1\"", contents);
             Assert.Contains("Result is empty", SiteClient.PostText(path, "RepositoryName", "Main", "AsContents", "false", "Sql", "SELECT * FROM Message WHERE 1 = 0"));
+            Assert.Matches("field-validation-error\"[^>]*>SQLite error\\s+near &quot;SELEC&quot;: syntax error</span>",
+                SiteClient.PostText(path, "RepositoryName", "Main", "AsContents", "false", "Sql", "SELEC nonsense FROM Message"));
         }
     }
 }

@@ -55,6 +55,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ListEditorsOfferStoredFilesAtAddressesTheBrowserLoads()
+        {
+            var form = new MultipartFormDataContent
+            {
+                { new StringContent("x"), "Photos._BlankList" },
+                { new StringContent("Listed photo"), "Photos[0].Title" },
+                { new ByteArrayContent(new byte[] { 1, 2, 3 }), "Photos[0].Image", "listed.png" },
+                { new ByteArrayContent(new byte[] { 4, 5, 6 }), "MoreImages", "more.png" }
+            };
+            SiteClient.Post(Modules + "ModuleConfigEdit?siteName=Main&pageUUID=gallery&positionId=2", form);
+            var editor = SiteClient.GetText(Modules + "ModuleConfigEdit?siteName=Main&pageUUID=gallery&positionId=2");
+            Assert.Contains("{\"Title\":\"Listed photo\",\"Image\":\"/Media/Main/Modules/listed.png\"", editor);
+            Assert.Contains("new MultiFile_ViewModel('/Media/Main/Modules/more.png')", editor);
+            Assert.True(editor.IndexOf("<input type=\"file\" name=\"Image\"") < editor.IndexOf("hiddenEditor: true"));
+        }
+
+        [Fact]
         public void SystemConfigSavesTheStatisticsId()
         {
             Assert.Contains("name=\"Config.GoogleStatsId\"", SiteClient.GetText("/DevelopeModule/config/systemconfig"));

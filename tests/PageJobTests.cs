@@ -59,6 +59,48 @@ namespace Tests
         }
 
         [Fact]
+        public void TreeModuleListsItsPublishedMenuItemsInSequenceOrder()
+        {
+            const string create = "/ElvavexModule/Menu/Create?siteName=Main&ConfigKey=home-tree";
+            Assert.Contains("name=\"ConfigKey\" type=\"hidden\" value=\"home-tree\"", SiteClient.GetText(create));
+            SiteClient.PostText(create, "ConfigKey", "home-tree", "Title", "Menu out", "Sequence", "2", "Target", "_blank", "Type", "10", "Url", "http://localhost/menu-out", "Published", "true");
+            SiteClient.PostText(create, "ConfigKey", "home-tree", "Title", "Menu gallery", "Sequence", "1", "Type", "20", "PageUUID", "gallery", "Published", "true");
+            SiteClient.PostText(create, "ConfigKey", "home-tree", "Title", "Menu hidden", "Sequence", "0", "Type", "10", "Url", "http://localhost/hidden", "Published", "false");
+            SiteClient.PostText(create, "ConfigKey", "gallery-tree", "Title", "Menu elsewhere", "Sequence", "0", "Type", "10", "Url", "http://localhost/elsewhere", "Published", "true");
+            var home = SiteClient.GetText("/Main/home");
+            Assert.Contains("<a href=\"http://localhost/menu-out\" target=\"_blank\" >Menu out</a>", home);
+            Assert.Contains("<a href=\"/Main/gallery\" >Menu gallery</a>", home);
+            Assert.True(home.IndexOf("Menu gallery") < home.IndexOf("Menu out"));
+            Assert.DoesNotContain("Menu hidden", home);
+            Assert.DoesNotContain("Menu elsewhere", home);
+            Assert.DoesNotContain("UUID=menu-", home);
+        }
+
+        [Fact]
+        public void TreeItemTypeShowsTheCurrentBranchWithEachItemOnce()
+        {
+            SiteClient.PostText("/ElvavexModule/Menu/Create?siteName=Main", "Title", "Deep", "Type", "30", "PageTitle", "Deep", "PageUrl", "deep", "PageType", "gallery", "Published", "false");
+            var site = File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("DATA_PATH"), "Sites", "Main", "site.json"));
+            var pageUUID = System.Text.RegularExpressions.Regex.Match(site, "\"UUID\": \"(\\w+)\",\\s+\"Name\": \"deep\"").Groups[1].Value;
+            Assert.Equal("{\"Success\":true}", SiteClient.PostText("/DevelopeModule/Modules/ModuleConfigEdit?siteName=Main&pageUUID=" + pageUUID + "&positionId=1", "ItemType", "Tree"));
+            Run("INSERT INTO Tree (UUID, FolderName, Title, ParentUUID, PageName, UtcCreationDate) VALUES ('deep1', 'Tree', 'Deep one', '', 'deep-1', '2030-01-01T00:00:00Z'), ('deep2', 'Tree', 'Deep two', 'deep1', 'deep-2', '2030-01-02T00:00:00Z'), ('deep3', 'Tree', 'Deep three', 'deep2', 'deep', '2030-01-03T00:00:00Z')");
+            var page = SiteClient.GetText("/Main/deep");
+            foreach (var title in new[] { ">Deep one</a>", ">Deep two</a>", ">Deep three</a>" })
+            {
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(page, title));
+            }
+            Assert.Contains("level-2 index-0  current\"", page);
+        }
+
+        [Fact]
+        public void FrontPagesMarkTheAdministratorsEditableBlocksForTheSiteScript()
+        {
+            var page = SiteClient.GetText("/Main/gallery");
+            Assert.Contains("<script src=\"/Scripts/site.js\"></script>", page);
+            Assert.Contains("data-edit-config=\"/DevelopeModule/Modules/ModuleConfigEdit?siteName=Main&amp;pageUUID=gallery&amp;positionId=2\"", page);
+        }
+
+        [Fact]
         public void TreeMarksTheCurrentItemAndOnlyItsAncestorsAsSelected()
         {
             var model = new TreeModel

@@ -6,7 +6,7 @@ namespace Tests
     // The site that test.sh started on loopback; its address comes from SITE_URL.
     public static class SiteClient
     {
-        static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromMinutes(2) };
+        public static readonly HttpClient Client = new HttpClient { Timeout = TimeSpan.FromMinutes(2) };
 
         public static string Url(string path)
         {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net.Http;
@@ -57,6 +58,55 @@ namespace Tests
             var rows = SiteClient.PostText("/DevelopeModule/Debug/DebugSql?repositoryName=Main", "RepositoryName", "Main", "AsContents", "false",
                 "Sql", "SELECT UUID FROM Article WHERE Text = 'Orphan text'");
             Assert.Contains("Result is empty", rows);
+        }
+
+        [Fact]
+        public void EditWithABlankRequiredFieldShowsTheEditFormAndChangesNothing()
+        {
+            Create("Kept title", "kept", false);
+            var content = Query + "&UUID=" + UuidOf("Kept title");
+            var response = SiteClient.Client.PostAsync(SiteClient.Url(Contents + "ElvavexEdit" + content), new FormUrlEncodedContent(new Dictionary<string, string> { { "Title", "   " }, { "Text", "changed" } })).Result;
+            Assert.Equal(System.Net.HttpStatusCode.OK, response.StatusCode);
+            Assert.Contains("Titulek is required.</span>", response.Content.ReadAsStringAsync().Result);
+            Assert.Contains(">kept</textarea>", SiteClient.GetText(Contents + "Edit" + content));
+        }
+
+        [Fact]
+        public void EditsBackLinkKeepsALocalReturnAddressOnly()
+        {
+            Create("Back link", "", false);
+            var edit = Contents + "Edit" + Query + "&UUID=" + UuidOf("Back link") + "&return=";
+            Assert.Contains("<a  href=\"/Main/home\">", SiteClient.GetText(edit + "%2FMain%2Fhome"));
+            Assert.Contains("<a  href=\"\">", SiteClient.GetText(edit + "javascript%3Aalert(1)"));
+            Assert.Contains("<a  href=\"\">", SiteClient.GetText(edit + "%2F%2Fother.test%2Fx"));
+        }
+
+        [Fact]
+        public void NewContentStartsFromTheValuesTheRequestNamesForItsFields()
+        {
+            var form = SiteClient.GetText(Contents + "Create?siteName=Main&repositoryName=Main&folderName=PageContents&PageName=contact");
+            Assert.Contains("<input id=\"PageName\" name=\"PageName\" type=\"text\" class=\"long\" value=\"contact\"", form);
+            Assert.Contains("<input id=\"Title\" name=\"Title\" type=\"text\" class=\"long\" value=\"\"", form);
+        }
+
+        [Fact]
+        public void FilesOfOneNameSavedForTwoContentsKeepBoth()
+        {
+            foreach (var title in new[] { "Same name 1", "Same name 2" })
+            {
+                SiteClient.Post(Contents + "Create" + Query, new MultipartFormDataContent
+                {
+                    { new StringContent(title), "Title" },
+                    { new ByteArrayContent(System.Text.Encoding.UTF8.GetBytes(title)), "Image", "same.txt" }
+                });
+            }
+            var rows = SiteClient.PostText("/DevelopeModule/Debug/DebugSql?repositoryName=Main", "RepositoryName", "Main", "AsContents", "false",
+                "Sql", "SELECT Image FROM Article WHERE Title LIKE 'Same name %' ORDER BY Title");
+            var images = Regex.Matches(rows, "<td>~/Media/Main/Articles/(same[^<]*)</td>");
+            Assert.Equal(2, images.Count);
+            Assert.NotEqual(images[0].Groups[1].Value, images[1].Groups[1].Value);
+            Assert.Equal("Same name 2", SiteClient.GetText("/Media/Main/Articles/" + images[1].Groups[1].Value));
+            Assert.Equal("Same name 1", SiteClient.GetText("/Media/Main/Articles/" + images[0].Groups[1].Value));
         }
 
         [Fact]

@@ -308,12 +308,12 @@ namespace Elvavex.Helpers
             return Develope.Helpers.DevelopeViewHelper.EditConfig<object>(model);
         }
 
-        // Marks a content's block, for an administrator, with the address of its Edit screen.
+        // Marks a stored content's block (one of a folder), for an administrator, with the address of its Edit screen.
         public static IHtmlString Edit(object item)
         {
             var content = item as ContentBase;
             var site = Site.Current;
-            if (content == null || site == null || !AuthHelpers.IsAdministrator())
+            if (content == null || string.IsNullOrEmpty(content.FolderName) || site == null || !AuthHelpers.IsAdministrator())
             {
                 return MvcHtmlString.Empty;
             }
