@@ -51,6 +51,12 @@ namespace Telnoren.CMS.Sites.Models
             }
         }
 
+        // The current site, else the first the stores hold (for the admin screens, which may be opened without a site).
+        public static Site CurrentOrFirst
+        {
+            get { return Current ?? All().FirstOrDefault(); }
+        }
+
         // The current site, for the screens that need one: a 404 when the request names none.
         public static Site RequireCurrent()
         {

@@ -15,7 +15,7 @@ namespace Develope.Controllers
         // The messages folder of the current site's repository (the first site's when none is named).
         internal static TextFolder MessageFolder()
         {
-            var site = Site.Current ?? Site.All().FirstOrDefault();
+            var site = Site.CurrentOrFirst;
             var repository = site == null ? null : site.GetRepository();
             return repository == null ? null : repository.Folders.FirstOrDefault(f => f.SchemaName == "Message");
         }
@@ -64,7 +64,7 @@ namespace Develope.Controllers
                 { "Subject", new Column { Name = "Subject", Label = "Předmět".Localize() } },
                 { "UtcCreationDate", new Column { Name = "UtcCreationDate", Label = "Datum".Localize() } }
             };
-            ViewBag.DetailUrl = "/DevelopeModule/Message/MessageText?siteName=" + Url.Encode((Site.Current ?? Site.All().First()).Name) + "&UUID={UUID}";
+            ViewBag.DetailUrl = "/DevelopeModule/Message/MessageText?siteName=" + Url.Encode(Site.CurrentOrFirst.Name) + "&UUID={UUID}";
             ViewBag.AllItemsUrl = "";
             ViewBag.Class = "dashboard-module messages";
             ViewBag.ModuleTitle = "Zprávy".Localize();

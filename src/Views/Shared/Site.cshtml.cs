@@ -1,7 +1,6 @@
 namespace Telnoren.Views.Precompiled.Views.Shared
 {
     using System;
-    using System.Linq;
     using System.Web.Mvc;
     using System.Web.Mvc.Html;
     using Telnoren.Globalization;
@@ -22,7 +21,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared
 
         public override void Execute()
         {
-            var site = Telnoren.CMS.Sites.Models.Site.Current ?? Telnoren.CMS.Sites.Models.Site.All().FirstOrDefault();
+            var site = Telnoren.CMS.Sites.Models.Site.CurrentOrFirst;
             var siteName = site == null ? null : site.Name;
             var repositoryName = ViewContext.HttpContext.Request.QueryString["repositoryName"] ?? (site == null ? null : site.Repository);
             WriteLiteral("<!DOCTYPE html>\r\n<html>\r\n<head>\r\n");
