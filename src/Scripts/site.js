@@ -72,7 +72,7 @@
     };
     $.fn.mixedGrid = function () {
         return this.each(function () {
-            $(this).on('mouseenter mouseleave', 'tr[data-tr-hover]', function (e) { $(this).toggleClass('hover', e.type === 'mouseenter'); });
+            $(this).on('mouseenter mouseleave', 'tr:has([data-tr-hover])', function (e) { $(this).toggleClass('hover', e.type === 'mouseenter').find('[data-tr-hover]').toggleClass('hide', e.type === 'mouseleave'); });
         });
     };
     $.fn.gridInlineEdit = function () {
