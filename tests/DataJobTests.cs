@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -20,6 +22,18 @@ namespace Tests
             Assert.Contains("\"membership\": " + IndexOfMain("membership"), page);
             Assert.Contains("\"content\": " + IndexOfMain("content"), page);
             Assert.NotEqual(-1, IndexOfMain("content"));
+
+            var siteFile = Path.Combine(Environment.GetEnvironmentVariable("DATA_PATH"), "Sites", "Main", "site.json");
+            var site = File.ReadAllText(siteFile);
+            File.WriteAllText(siteFile, site.Replace("\"DisplayName\": \"Main site\"", "\"DisplayName\": \"Main </script> site\""));
+            try
+            {
+                Assert.Contains("\"text\": \"Main \\u003c/script\\u003e site\"", SiteClient.GetText("/Sites/Home/Relation"));
+            }
+            finally
+            {
+                File.WriteAllText(siteFile, site);
+            }
         }
 
         [Fact]

@@ -69,6 +69,9 @@ namespace Tests
             Assert.Contains("{\"Title\":\"Listed photo\",\"Image\":\"/Media/Main/Modules/listed.png\"", editor);
             Assert.Contains("new MultiFile_ViewModel('/Media/Main/Modules/more.png')", editor);
             Assert.True(editor.IndexOf("<input type=\"file\" name=\"Image\"") < editor.IndexOf("hiddenEditor: true"));
+
+            SiteClient.PostText(Modules + "ModuleConfigEdit?siteName=Main&pageUUID=gallery&positionId=2", "MoreImages", "/Media/Main/Modules/R&D.png");
+            Assert.Contains("new MultiFile_ViewModel('/Media/Main/Modules/R&D.png')", SiteClient.GetText(Modules + "ModuleConfigEdit?siteName=Main&pageUUID=gallery&positionId=2"));
         }
 
         [Fact]

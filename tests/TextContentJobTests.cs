@@ -79,6 +79,7 @@ namespace Tests
             Assert.Contains("<a  href=\"/Main/home\">", SiteClient.GetText(edit + "%2FMain%2Fhome"));
             Assert.Contains("<a  href=\"\">", SiteClient.GetText(edit + "javascript%3Aalert(1)"));
             Assert.Contains("<a  href=\"\">", SiteClient.GetText(edit + "%2F%2Fother.test%2Fx"));
+            Assert.Contains("<a  href=\"\">", SiteClient.GetText(edit + "http%3A%2F%2Fother.test%2Fx"));
         }
 
         [Fact]

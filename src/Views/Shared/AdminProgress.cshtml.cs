@@ -210,7 +210,7 @@ WriteLiteral(" .loading\').hide();\r\n\t\t\t\t$(\'.progress-");
             #line hidden
 
 WriteLiteral(" .description\').html(\"Progress was terminated.\");      \r\n\t\t\t\t\r\n\t\t\t\tafterFinish()" +
-";\r\n\t\t\t}\r\n         \t\r\n         \t$(\'.progress-");
+";\r\n\t\t\t\treturn;\r\n\t\t\t}\r\n         \t\r\n         \t$(\'.progress-");
 
             
             #line 59 "..\..\Shared\AdminProgress.cshtml"

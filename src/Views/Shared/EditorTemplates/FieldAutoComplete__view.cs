@@ -204,7 +204,7 @@ WriteLiteral("\',*/\r\n                     source: function (request, response)
 
 
 #line 67 "..\..\Views\Shared\EditorTemplates\FieldAutoComplete.cshtml"
-                                         Write(Html.Raw(Url.Action("AutoComplete", "Elvavex", ViewContext.RequestContext.AllRouteValues().Merge("Area", "ElvavexModule").Merge("propertyName", ViewData.ModelMetadata.PropertyName).Merge("modelType", ViewData.ModelMetadata.ContainerType.FullName))));
+                                         Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(Url.Action("AutoComplete", "Elvavex", ViewContext.RequestContext.AllRouteValues().Merge("Area", "ElvavexModule").Merge("propertyName", ViewData.ModelMetadata.PropertyName).Merge("modelType", ViewData.ModelMetadata.ContainerType.FullName)))));
 
 #line default
 #line hidden

@@ -134,7 +134,7 @@ WriteLiteral("\r\n");
     
 
     
-    var items = (this.ViewBag.ListFields as IEnumerable<string>) ?? fieldDisplayAttribute.ListFields;
+    var items = (this.ViewBag.ListFields as IEnumerable<string>) ?? (fieldDisplayAttribute == null ? null : fieldDisplayAttribute.ListFields);
     
 
     IEnumerable<DevelopePropertyMetadata> listEditPropertyMetadatas = itemMetadata.GetEditProperties();
@@ -183,7 +183,7 @@ WriteAttribute("name", Tuple.Create(" name=\"", 2520), Tuple.Create("\"", 2557)
 WriteAttribute("value", Tuple.Create(" value=\"", 2558), Tuple.Create("\"", 2604)
             
             #line 99 "e:\Telnoren_CMS\NewFrontEnd\Views\Shared\EditorTemplates\ListOfDevelopeObjects.cshtml"
-, Tuple.Create(Tuple.Create("", 2566), Tuple.Create<System.Object, System.Int32>(Model.GetType().AssemblyQualifiedName
+, Tuple.Create(Tuple.Create("", 2566), Tuple.Create<System.Object, System.Int32>((Model == null ? ViewData.ModelMetadata.ModelType : Model.GetType()).AssemblyQualifiedName
             
             #line default
             #line hidden
@@ -465,7 +465,7 @@ WriteLiteral("\r\n            };\r\n\r\n            self.removeItem = function (
 
             
             #line 244 "e:\Telnoren_CMS\NewFrontEnd\Views\Shared\EditorTemplates\ListOfDevelopeObjects.cshtml"
-                           Write(msg);
+                           Write(Html.Raw(HttpUtility.JavaScriptStringEncode(msg)));
 
             
             #line default

@@ -193,7 +193,7 @@ WriteLiteral(" style=\"display: none\"");
 
 WriteLiteral(">\r\n\t\t<th><label");
 
-WriteLiteral(" for=\"Menu_Page\"");
+WriteLiteral(" for=\"" + ViewData.TemplateInfo.GetFullHtmlFieldId("PageUUID") + "\"");
 
 WriteLiteral(">");
 
@@ -223,7 +223,7 @@ WriteLiteral(" style=\"display: none\"");
 
 WriteLiteral(">\r\n        <th><label");
 
-WriteLiteral(" for=\"Menu_Page\"");
+WriteLiteral(" for=\"" + ViewData.TemplateInfo.GetFullHtmlFieldId("Url") + "\"");
 
 WriteLiteral(">");
 
@@ -247,7 +247,7 @@ WriteLiteral("            ");
             #line hidden
 WriteLiteral("\r\n        </td>\r\n    </tr>\r\n\r\n    <tr>\r\n        <th><label");
 
-WriteLiteral(" for=\"Menu_Target\"");
+WriteLiteral(" for=\"" + ViewData.TemplateInfo.GetFullHtmlFieldId("Target") + "\"");
 
 WriteLiteral(">");
 

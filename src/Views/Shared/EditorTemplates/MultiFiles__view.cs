@@ -228,7 +228,7 @@ WriteLiteral("</a>\r\n            \r\n        </div>\r\n        <script>\r\n    
 
             
             #line 99 "E:\TelnorenCMS\Develope.CMS\Views\Shared\EditorTemplates\MultiFiles.cshtml"
-                                                          Write((Model ?? "").Replace("~/", Url.Content("~/")));
+                                                          Write(Html.Raw(HttpUtility.JavaScriptStringEncode((Model ?? "").Replace("~/", Url.Content("~/")))));
 
             
             #line default

@@ -680,7 +680,7 @@ WriteLiteral("\r\n                        </td>\r\n                    </tr>\r\n
 
                     foreach (var childFolder in childFolders)
                     {
-                        var nameKey = "folder_" + childFolder.Name; 
+                        var nameKey = "folder_" + UniqueIdGenerator.GetInstance().GetBase32UniqueId(10); 
                         var displayTemplateName = nameKey + "_display"; 
                         var editTemplateName = nameKey + "_editor"; 
 

@@ -19,13 +19,13 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
     public class Edit_view : System.Web.Mvc.WebViewPage<Elvavex.Models.Contents.ElvavexContentWrapper> {
         public Edit_view() {
         }
-        private static string BackUrl(string url) {
+        private string BackUrl(string url) {
             if (string.IsNullOrEmpty(url)) {
                 return url;
             }
             Uri uri;
             if ((!url.StartsWith("/") || url.StartsWith("//")) && Uri.TryCreate(url, UriKind.Absolute, out uri)) {
-                return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) ? url : string.Empty;
+                return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) && string.Equals(uri.Host, Request.Url.Host, StringComparison.OrdinalIgnoreCase) ? url : string.Empty;
             }
             int colon = url.IndexOf(':');
             int end = url.IndexOfAny(new[] { '/', '?', '#' });
@@ -141,7 +141,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
             
             if (Telnoren.CMS.Sites.Models.Site.Current != null) {
                 
-                Write(Html.Action("LocalizeBox", new { SiteName = Telnoren.CMS.Sites.Models.Site.Current.FullName ,RepostoryName=Model.RepositoryName ?? Schema.Repository.Name , SchemaName= Model.SchemaName ?? Schema.Name , FolderName =Model.FolderName ??  Folder.FullName , IsDummy=Model.IsDummy , UUID = Model.UUID }));
+                Write(Html.Action("LocalizeBox", new { SiteName = Telnoren.CMS.Sites.Models.Site.Current.FullName ,RepositoryName=Model.RepositoryName ?? Schema.Repository.Name , SchemaName= Model.SchemaName ?? Schema.Name , FolderName =Model.FolderName ??  Folder.FullName , IsDummy=Model.IsDummy , UUID = Model.UUID }));
                 
             }
             

@@ -215,7 +215,7 @@ WriteLiteral("\n");
 #line 56 "..\..\Areas\ElvavexModule\Views\TextContent\SelectCategories.cshtml"
      if (HttpContext.Current.Items["RenderedPager"] == null)
     {
-        if (folder.EnablePaging != null)
+        if (folder != null && folder.EnablePaging != null)
         {
             if (folder.EnablePaging.Value)
             {
@@ -252,8 +252,6 @@ WriteLiteral("        ");
 Write(buttons(folder, false));
 
 WriteLiteral("\n    </div>\n  \n</div>\n\n");
-
-Write(ViewData["PopupLayout"]);
 
 WriteLiteral("\n\n");
 

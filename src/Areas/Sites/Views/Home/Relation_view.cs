@@ -68,7 +68,7 @@ WriteLiteral("</h6>\r\n        </div>\r\n        <div id=\"showRelation\"></div>
 
             
             #line 37 "..\..\Areas\Sites\Views\Home\Relation.cshtml"
-            Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Sites, Newtonsoft.Json.Formatting.Indented)));
+            Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Sites, Newtonsoft.Json.Formatting.Indented, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml })));
 
             
             #line default
@@ -77,7 +77,7 @@ WriteLiteral(";\r\n    var content = ");
 
             
             #line 38 "..\..\Areas\Sites\Views\Home\Relation.cshtml"
-             Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Databases, Newtonsoft.Json.Formatting.Indented)));
+             Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Databases, Newtonsoft.Json.Formatting.Indented, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml })));
 
             
             #line default
@@ -86,7 +86,7 @@ WriteLiteral(";\r\n    var membership = ");
 
             
             #line 39 "..\..\Areas\Sites\Views\Home\Relation.cshtml"
-               Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Memberships, Newtonsoft.Json.Formatting.Indented)));
+               Write(Html.Raw(Newtonsoft.Json.JsonConvert.SerializeObject(ViewBag.Memberships, Newtonsoft.Json.Formatting.Indented, new Newtonsoft.Json.JsonSerializerSettings { StringEscapeHandling = Newtonsoft.Json.StringEscapeHandling.EscapeHtml })));
 
             
             #line default
@@ -252,7 +252,7 @@ WriteLiteral(@"');
             .attr('y', function (d) { return 40 + d.num * (rect_h + rect_margin_h) + 24 })
             .attr('style', 'font-family: Arial; font-size: 14px')
             .attr('fill', '#FFF')
-            .attr('style','cursor:default')
+            .style('cursor','default')
             .text(function (d) { return d.text });
     //Site arrow
     siteNode.append('image')
@@ -314,7 +314,7 @@ WriteLiteral(@"');
                .attr('y', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + 24 })
                .attr('style', 'font-family: Arial; font-size: 14px')
                .attr('fill', '#FFF')
-               .attr('style','cursor:default')
+               .style('cursor','default')
                .text(function (d) { return d.text });
     //Content arrow
     contentNode.append('image')
@@ -376,7 +376,7 @@ WriteLiteral(@"');
                   .attr('y', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + 24 })
                   .attr('style', 'font-family: Arial; font-size: 14px')
                   .attr('fill', '#FFF')
-                  .attr('style','cursor:default')
+                  .style('cursor','default')
                   .text(function (d) { return d.text });
     //Membership arrow
     membershipNode.append('image')
@@ -446,7 +446,7 @@ WriteLiteral(@"');
             $('g.membership').eq(membership_index).attr('class',$('g.membership').eq(membership_index).attr('class') + ' hover');
         }
 
-        $(this).on('click', function(){
+        $(this).off('click').on('click', function(){
             $('.block.relation').addClass('active');
             $('.block.relation .node.active').each(function(){
                 $(this).attr('class',$(this).attr('class').replace(/active/g,''))
@@ -492,7 +492,7 @@ WriteLiteral(@"');
                 }
             }
         }
-        $(this).on('click', function(){
+        $(this).off('click').on('click', function(){
             $('.block.relation').addClass('active');
             $('.block.relation .node.active').each(function(){
                 $(this).attr('class',$(this).attr('class').replace(/active/g,''))
@@ -544,7 +544,7 @@ WriteLiteral(@"');
                 }
             }
         }
-        $(this).on('click', function(e){
+        $(this).off('click').on('click', function(e){
             $('.block.relation').addClass('active');
             $('.block.relation .node.active').each(function(){
                 $(this).attr('class',$(this).attr('class').replace(/active/g,''))
