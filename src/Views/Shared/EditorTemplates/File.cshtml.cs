@@ -18,10 +18,10 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates {
     using Telnoren.Web.Mvc.Html;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/File.cshtml")]
-    public class File__view : System.Web.Mvc.WebViewPage<dynamic> {
+    public class File_view : System.Web.Mvc.WebViewPage<dynamic> {
 #line hidden
 
-        public File__view() {
+        public File_view() {
         }
         public override void Execute() {
         

@@ -18,10 +18,10 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates {
     using Telnoren.Web.Mvc.Html;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/FileInLIst.cshtml")]
-    public class FileInLIst__view : System.Web.Mvc.WebViewPage<dynamic> {
+    public class FileInLIst_view : System.Web.Mvc.WebViewPage<dynamic> {
 #line hidden
 
-        public FileInLIst__view() {
+        public FileInLIst_view() {
         }
         public override void Execute() {
         

@@ -40,7 +40,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/ListOfDevelopeObjects.cshtml")]
-    public class ListOfDevelopeObjects__view : System.Web.Mvc.WebViewPage<System.Collections.Generic.IEnumerable<Develope.Models.Contents.DevelopeContentWrapper>>
+    public class ListOfDevelopeObjects_view : System.Web.Mvc.WebViewPage<System.Collections.Generic.IEnumerable<Develope.Models.Contents.DevelopeContentWrapper>>
     {
 #line hidden
 

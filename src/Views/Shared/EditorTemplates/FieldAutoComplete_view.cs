@@ -55,7 +55,7 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/FieldAutoComplete.cshtml")]
-    public class FieldAutoComplete__view : System.Web.Mvc.WebViewPage<object>
+    public class FieldAutoComplete_view : System.Web.Mvc.WebViewPage<object>
     {
 #line hidden
         

@@ -33,9 +33,9 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/MultiFiles.cshtml")]
-    public class MultiFiles__view : System.Web.Mvc.WebViewPage<string>
+    public class MultiFiles_view : System.Web.Mvc.WebViewPage<string>
     {
-        public MultiFiles__view()
+        public MultiFiles_view()
         {
         }
         public override void Execute()

@@ -49,9 +49,9 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/ElvavexImageInList.cshtml")]
-    public class ElvavexImageInList__view : System.Web.Mvc.WebViewPage<string>
+    public class ElvavexImageInList_view : System.Web.Mvc.WebViewPage<string>
     {
-        public ElvavexImageInList__view()
+        public ElvavexImageInList_view()
         {
         }
         

@@ -80,9 +80,9 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/MenuPageTarget.cshtml")]
-    public class MenuPageTarget__view : System.Web.Mvc.WebViewPage<Develope.Models.Contents.Menu.MenuTargetEdit>
+    public class MenuPageTarget_view : System.Web.Mvc.WebViewPage<Develope.Models.Contents.Menu.MenuTargetEdit>
     {
-        public MenuPageTarget__view()
+        public MenuPageTarget_view()
         {
         }
         public override void Execute()

@@ -25,9 +25,9 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     #line 1 "..\..\Views\Shared\EditorTemplates\ListOfObjects.cshtml"
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "2.0.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/ListOfObjects.cshtml")]
-    public class ListOfObjects__view : System.Web.Mvc.WebViewPage<System.Collections.IEnumerable>
+    public class ListOfObjects_view : System.Web.Mvc.WebViewPage<System.Collections.IEnumerable>
     {
-        public ListOfObjects__view()
+        public ListOfObjects_view()
         {
         }
         public override void Execute()
