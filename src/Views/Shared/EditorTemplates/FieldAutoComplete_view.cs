@@ -71,16 +71,16 @@ WriteLiteral("\r\n");
     var name = this.ViewData["name"] == null ? this.ViewData.ModelMetadata.PropertyName : this.ViewData["name"].ToString();
     var id = ViewData.TemplateInfo.GetFullHtmlFieldId(name);
     var htmlAttributes = Html.GetUnobtrusiveValidationAttributes(name, ViewData.ModelMetadata).Merge(ViewData.ModelMetadata.AdditionalValues, true);
-    var viewbagAttributs = ViewBag.HtmlAttributes;
-    if (viewbagAttributs != null)
+    var viewBagAttributes = ViewBag.HtmlAttributes;
+    if (viewBagAttributes != null)
     {
-        if (viewbagAttributs is IDictionary<string, object>)
+        if (viewBagAttributes is IDictionary<string, object>)
         {
-            htmlAttributes.Merge((IDictionary<string, object>)viewbagAttributs, false);
+            htmlAttributes.Merge((IDictionary<string, object>)viewBagAttributes, false);
         }
         else
         {
-            htmlAttributes.Merge(new System.Web.Routing.RouteValueDictionary(viewbagAttributs), false);
+            htmlAttributes.Merge(new System.Web.Routing.RouteValueDictionary(viewBagAttributes), false);
         }
     }
 

@@ -481,7 +481,7 @@ WriteLiteral("                ");
             
             #line default
             #line hidden
-WriteLiteral("\r\n            };\r\n\r\n            var namePrfix = \'");
+WriteLiteral("\r\n            };\r\n\r\n            var namePrefix = \'");
 
             
             #line 252 "e:\Telnoren_CMS\NewFrontEnd\Views\Shared\EditorTemplates\ListOfDevelopeObjects.cshtml"
@@ -490,7 +490,7 @@ WriteLiteral("\r\n            };\r\n\r\n            var namePrfix = \'");
             
             #line default
             #line hidden
-WriteLiteral("\';\r\n            self.getPrefixFieldName = function (index) {\r\n                return namePrfix + \'[\' + (index) + \'].\';\r\n            };\r\n        }\r\n        var $template = $(\'#");
+WriteLiteral("\';\r\n            self.getPrefixFieldName = function (index) {\r\n                return namePrefix + \'[\' + (index) + \'].\';\r\n            };\r\n        }\r\n        var $template = $(\'#");
 
             
             #line 257 "e:\Telnoren_CMS\NewFrontEnd\Views\Shared\EditorTemplates\ListOfDevelopeObjects.cshtml"

@@ -339,7 +339,7 @@ WriteLiteral(" ); // itemMetadata.JsonOfNewItem() ) );\r\n                $(\'te
 "     $(\'form\').removeData(\"unobtrusiveValidation\");\r\n                $.valida" +
 "tor.unobtrusive.parse(\'form\');\r\n            };\r\n\r\n            self.removeItem =" +
 " function () {\r\n                self.data.remove(this);\r\n            };\r\n\r\n " +
-"           var namePrfix = \'");
+"           var namePrefix = \'");
 
             
             #line 216 "..\..\Views\Shared\EditorTemplates\ListOfObjects.cshtml"
@@ -349,7 +349,7 @@ WriteLiteral(" ); // itemMetadata.JsonOfNewItem() ) );\r\n                $(\'te
             #line default
             #line hidden
 WriteLiteral("\';\r\n            self.getPrefixFieldName = function (index) {\r\n          " +
-"      return namePrfix + \'[\' + (index) + \'].\';\r\n            };\r\n        }" +
+"      return namePrefix + \'[\' + (index) + \'].\';\r\n            };\r\n        }" +
 "\r\n        var $template = $(\'#");
 
             

@@ -42,10 +42,10 @@ WriteLiteral("\r\n");
     Layout = "~/Views/Shared/Site.cshtml";
 
     var htmlAttributes = Telnoren.Extensions.DictionaryExtensions.Merge(Html.GetUnobtrusiveValidationAttributes("Locations", ViewData.ModelMetadata), ViewData.ModelMetadata.AdditionalValues, true);
-    object anonTmp = ViewBag.HtmlAttributes;
-    if (anonTmp != null)
+    object viewBagAttributes = ViewBag.HtmlAttributes;
+    if (viewBagAttributes != null)
     {
-        var dictAttributes = anonTmp as IDictionary<string, object>;
+        var dictAttributes = viewBagAttributes as IDictionary<string, object>;
         if (dictAttributes != null)
         {
 
@@ -55,7 +55,7 @@ WriteLiteral("\r\n");
         else
         {
 
-            Telnoren.Extensions.DictionaryExtensions.Merge(htmlAttributes, new RouteValueDictionary(anonTmp), false);
+            Telnoren.Extensions.DictionaryExtensions.Merge(htmlAttributes, new RouteValueDictionary(viewBagAttributes), false);
 
         }
     }
@@ -269,7 +269,7 @@ WriteLiteral(@");
                 self.data.remove(this);
             };
 
-            var namePrfix = '");
+            var namePrefix = '");
 
             
             #line 88 "..\..\Areas\DevelopeModule\Views\Deploy\Config.cshtml"
@@ -281,7 +281,7 @@ WriteLiteral(@");
 
 WriteLiteral(@"';
             self.getName = function (index) {
-                return namePrfix + '[' + (index) + ']';
+                return namePrefix + '[' + (index) + ']';
             };
         }
         ko.applyBindings(new AppViewModel(), $(""#Locations-Editor"")[0]);

@@ -35,21 +35,21 @@ namespace Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.Tree
         }
         public override void Execute()
         {
-Develope.Models.TreeModel Model_ = (Develope.Models.TreeModel)ViewData["TreeModel"];
+Develope.Models.TreeModel treeModel = (Develope.Models.TreeModel)ViewData["TreeModel"];
 
 
-var treeFolders = Model_.GetItems(Model.UUID, true);
+var treeFolders = treeModel.GetItems(Model.UUID, true);
 
 var level = (int)ViewData["TreeLevel"];
 var index = (int)ViewData["TreeIndex"];
 string itemClass = "";
 
 
-if (Model_.IsSelected(Model))
+if (treeModel.IsSelected(Model))
 {
     itemClass += " selected";
 }
-if (Model_.IsCurrent(Model))
+if (treeModel.IsCurrent(Model))
 {
     itemClass += " current";
 }
@@ -97,7 +97,7 @@ WriteLiteral(">\r\n\t<a");
 WriteAttribute("href", Tuple.Create(" href=\"", 487), Tuple.Create("\"", 528)
             
             #line 37 "..\..\Areas\DevelopeModule\Views\Tree\_TreeItem.cshtml"
-, Tuple.Create(Tuple.Create("", 494), Tuple.Create<System.Object, System.Int32>(Html.Raw(Model_.GetUrl(Model))
+, Tuple.Create(Tuple.Create("", 494), Tuple.Create<System.Object, System.Int32>(Html.Raw(treeModel.GetUrl(Model))
             
             #line default
             #line hidden

@@ -82,14 +82,14 @@ WriteLiteral("</a>\r\n        </li>\r\n\r\n");
 
             
             #line 19 "Areas/ElvavexModule/Views/Repository/ContentImport.cshtml"
-         foreach (var toolbatGroup in ToolbarButtons.GetToolbarButtons(ViewContext.RequestContext))
+         foreach (var toolbarGroup in ToolbarButtons.GetToolbarButtons(ViewContext.RequestContext))
         {
             
             #line default
             #line hidden
             
             #line 21 "Areas/ElvavexModule/Views/Repository/ContentImport.cshtml"
-       Write(Html.Partial("_ToolbarGroupButtons", toolbatGroup));
+       Write(Html.Partial("_ToolbarGroupButtons", toolbarGroup));
 
             
             #line default
