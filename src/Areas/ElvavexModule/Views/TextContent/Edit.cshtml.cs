@@ -32,9 +32,9 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
             return (colon >= 0 && (end < 0 || colon < end)) ? string.Empty : url;
         }
         public override void Execute() {
-            Telnoren.CMS.Content.Models.Schema Schema = ((Telnoren.CMS.Content.Models.Schema)(ViewData["Schema"]));
+            Telnoren.CMS.Content.Models.Schema Schema = (Telnoren.CMS.Content.Models.Schema)ViewData["Schema"];
             
-            Telnoren.CMS.Content.Models.TextFolder Folder = ((Telnoren.CMS.Content.Models.TextFolder)(ViewData["Folder"]));
+            Telnoren.CMS.Content.Models.TextFolder Folder = (Telnoren.CMS.Content.Models.TextFolder)ViewData["Folder"];
             
             ViewBag.Title = Telnoren.Globalization.LocalizeExtension.Localize("Editace záznamu", "");
             
@@ -54,7 +54,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
                 
                 if (!string.IsNullOrEmpty(ViewBag.Menu)){
                     
-                    Write(Html.Partial(((object)ViewData["Menu"]).ToString(), Model.TextContent));
+                    Write(Html.Partial(ViewData["Menu"].ToString(), Model.TextContent));
                     
                 }
                 else {
@@ -151,7 +151,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
             WriteLiteral(" class=\"edit-content\"");
             WriteLiteral(">\n");
             WriteLiteral("      ");
-            Write(Html.Partial(((object)ViewData["Template"]).ToString(), Model));
+            Write(Html.Partial(ViewData["Template"].ToString(), Model));
             WriteLiteral("\n      \n      <div");
             WriteLiteral(" class=\"special-btns\"");
             WriteLiteral(">\n        <a");
