@@ -243,7 +243,7 @@ WriteLiteral(@"');
             .attr('x1', w / 100 * 30 + 100)
             .attr('y1', function (d) { return 40 + d.num * (rect_h + rect_margin_h) })
             .attr('x2', w / 100 * 30 + 100)
-            .attr('y2', function (d) { return 40 + d.num * (rect_h + rect_margin_h) + 39 })
+            .attr('y2', function (d) { return 40 + d.num * (rect_h + rect_margin_h) + rect_h })
             .attr('stroke-width', 2)
             .attr('stroke', '#FFF');
     //Site text
@@ -305,7 +305,7 @@ WriteLiteral(@"');
                .attr('x1', w / 100 * 60 + 100)
                .attr('y1', function (d, i) { return 40 + i * (rect_h + rect_margin_h) })
                .attr('x2', w / 100 * 60 + 100)
-               .attr('y2', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + 39 })
+               .attr('y2', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + rect_h })
                .attr('stroke-width', 2)
                .attr('stroke', '#FFF');
     //Content text
@@ -367,7 +367,7 @@ WriteLiteral(@"');
                   .attr('x1', 100)
                   .attr('y1', function (d, i) { return 40 + i * (rect_h + rect_margin_h) })
                   .attr('x2', 100)
-                  .attr('y2', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + 39 })
+                  .attr('y2', function (d, i) { return 40 + i * (rect_h + rect_margin_h) + rect_h })
                   .attr('stroke-width', 2)
                   .attr('stroke', '#FFF');
     //Membership text
@@ -412,7 +412,7 @@ WriteLiteral(@"');
 
     site_member_lines.attr('x1', w / 100 * 30 + 70)
                      .attr('y1', function (d) { return 40 + d.num * (rect_h + rect_margin_h) + rect_h / 2 })
-                     .attr('x2', w / 100 * 20 + 70)
+                     .attr('x2', rect_w + 70)
                      .attr('y2', function (d) { return 40 + d.membership * (rect_h + rect_margin_h) + rect_h / 2 })
                      .attr('class', 'member-line')
                      .attr('stroke', '#BBB');
