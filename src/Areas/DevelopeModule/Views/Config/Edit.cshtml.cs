@@ -38,7 +38,7 @@ namespace Telnoren.Views.Precompiled.Areas.DevelopeModule.Views.Config
         }
         private string ReturnUrl()
         {
-            var returnUrl = Convert.ToString(ViewContext.RequestContext.GetRequestValue("return"));
+            var returnUrl = ViewContext.RequestContext.GetRequestValue("return");
             return Url.IsLocalUrl(returnUrl) ? returnUrl : string.Empty;
         }
         public override void Execute()

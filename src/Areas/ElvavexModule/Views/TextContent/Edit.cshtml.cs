@@ -117,7 +117,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
                     WriteLiteral("\n            <li>\n                <a ");
                     Write(ElvavexViewHelper.BackTarget(Html));
                     WriteLiteral(" href=\"");
-                    Write(BackUrl(Convert.ToString(ViewContext.RequestContext.GetRequestValue("return"))));
+                    Write(BackUrl(ViewContext.RequestContext.GetRequestValue("return")));
                     WriteLiteral("\">\n");
                     WriteLiteral("                    ");
                     Write(Html.IconImage("cancel"));
@@ -167,7 +167,7 @@ namespace Telnoren.Views.Precompiled.Areas.ElvavexModule.Views.TextContent {
             WriteLiteral("\n        </a>  \n        <a ");
             Write(ElvavexViewHelper.BackTarget(Html));
             WriteLiteral(" href=\"");
-            Write(BackUrl(Convert.ToString(ViewContext.RequestContext.GetRequestValue("return"))));
+            Write(BackUrl(ViewContext.RequestContext.GetRequestValue("return")));
             WriteLiteral("\">\n");
             WriteLiteral("          ");
             Write(Html.IconImage("cancel"));
