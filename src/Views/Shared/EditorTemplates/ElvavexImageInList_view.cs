@@ -68,13 +68,13 @@ namespace Telnoren.Views.Precompiled.Views.Shared.EditorTemplates
     var htmlAttributes = Html.GetUnobtrusiveValidationAttributes(name, ViewData.ModelMetadata)
         .Merge(ViewData.ModelMetadata.AdditionalValues, true);
 
-    var _htmlAttributes = ViewBag.HtmlAttributes;
-    if (_htmlAttributes != null)
+    var viewBagAttributes = ViewBag.HtmlAttributes;
+    if (viewBagAttributes != null)
     {
-        if (_htmlAttributes is IDictionary<string, object>)
-            htmlAttributes.Merge((IDictionary<string, object>)_htmlAttributes, false);
+        if (viewBagAttributes is IDictionary<string, object>)
+            htmlAttributes.Merge((IDictionary<string, object>)viewBagAttributes, false);
         else
-            htmlAttributes.Merge(new RouteValueDictionary(_htmlAttributes), false);
+            htmlAttributes.Merge(new RouteValueDictionary(viewBagAttributes), false);
     }
     string downloadString = "Stáhnout plnou velikost".Localize("Editors");
 
